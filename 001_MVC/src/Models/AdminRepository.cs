@@ -1,0 +1,322 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+
+namespace MVC.Models
+{
+    public class AdminRepository : IProjectRepository
+    {
+       public bool check { get; set; }
+        MyEntities ctx = new MyEntities();
+
+        #region CUSTOMERS
+        #region search
+        public List<Product> searchPro(string s)
+        {
+            IEnumerable<Categories> cu = ctx.Categories.ToList();
+            List<Product> cust = new List<Product>();
+            foreach (Categories cat in cu)
+            {
+                foreach (Sub_Categories sub in cat.Sub_Categories)
+                {
+                    foreach (Brand b in sub.Brand)
+                    {
+                        foreach (Product p in b.Product)
+                        {
+                            if (cat.Name.Contains(s) || b.Name.Contains(s) || sub.Name.Contains(s) || p.Name.Contains(s) || p.Description.Contains(s) || p.Price.ToString().Contains(s))
+                            {
+                                cust.Add(p);
+                            }
+                        }
+                    }
+                }
+            }
+            return cust;
+        }
+
+        public List<Customer> search(string s)
+        {
+            IEnumerable<Customer> cu = ctx.Customer.ToList();
+            List<Customer> cust = new List<Customer>();
+            foreach (Customer a in cu)
+            {
+                if (a.Address.Contains(s) || a.Name.Contains(s) || a.Country.Contains(s) || a.Note.Contains(s) || a.Email.Contains(s) || a.Id.ToString().Contains(s) || a.Year.ToString().Contains(s) || a.Password.Contains(s))
+                {
+                    cust.Add(a);
+                }
+            }
+            return cust;
+        }
+        #endregion
+
+        public bool Delete(int id)
+        {
+            Customer emp = ctx.Customer.First(x => x.Id == id);
+            ctx.Customer.Remove(emp);
+            ctx.SaveChanges();
+            return true;
+        }
+
+        public int validateCustomer(Customer c)
+        {
+            Customer cust = null;
+            try
+            {
+                cust = ctx.Customer.First(x => x.Email == c.Email && x.Password == c.Password);
+                System.Web.HttpContext.Current.Session["Id"] = cust.Id;
+            }
+            catch (Exception)
+            {
+                System.Web.HttpContext.Current.Session["Id"] = null;
+                return 0;
+            }
+
+            if (cust.Type == "Admin")
+                return 2;
+            else
+                return 1;
+        }
+
+        public bool saveCustomer(Customer c)
+        {
+            List<Customer> cust = ctx.Customer.ToList();
+            foreach (Customer cu in cust)
+            {
+                if (c.Email == cu.Email)
+                {
+                    return true;
+                }
+            }
+
+            ctx.Customer.Add(c);
+            ctx.SaveChanges();
+            return false;
+        }
+
+
+        public Product getProductDetail(int id)
+        {
+            Product p = ctx.Product.First(x=> x.Id== id);
+            return p;
+        }
+        public bool updateC(Customer emp)
+        {
+            ctx.Entry(emp).State = System.Data.EntityState.Modified;
+            ctx.SaveChanges();
+            return false;
+        }
+
+        public Customer getCust(int id)
+        {
+            Customer emp = ctx.Customer.First(x => x.Id == id);
+            return emp;
+        }
+
+        #endregion
+
+        #region CATEGORY
+        public bool updateCat(Categories emp)
+        {
+            ctx.Entry(emp).State = System.Data.EntityState.Modified;
+            ctx.SaveChanges();
+            return false;
+        }
+
+        public void DeleteProduct(int id)
+        {
+            Product product = ctx.Product.First(x => x.Id == id);
+            if (product == null)
+                return;
+            ctx.Product.Remove(product);
+            ctx.SaveChanges(); ;
+        }
+
+        public void DeleteCat(int id)
+        {
+            Categories cat = ctx.Categories.First(x => x.Id == id);
+            IEnumerable<Sub_Categories> sub = ctx.Sub_Categories.Where(x => x.Cat_Id == cat.Id).Select(x => x);
+            if (sub != null)
+            {
+                foreach (Sub_Categories c in sub)
+                {
+                    if (c == null)
+                        break;
+                    DeleteSubCat(c.Id);
+                }
+            }
+            ctx.Categories.Remove(cat);
+            ctx.SaveChanges();
+        }
+
+        public Categories getCat(int id)
+        {
+            Categories emp = ctx.Categories.First(x => x.Id == id);
+            return emp;
+        }
+
+        public bool AddCat(Categories cat)
+        {
+            List<Categories> cate = ctx.Categories.ToList();
+            foreach (Categories ca in cate)
+            {
+                if (cat.Name == ca.Name)
+                {
+                    return true;
+                }
+            }
+            ctx.Categories.Add(cat);
+            ctx.SaveChanges();
+            return false;
+        }
+        #endregion
+
+        #region SUBCATEGORY
+        public List<Sub_Categories> getSubCat(int id)
+        {
+            IEnumerable<Sub_Categories> sub = ctx.Sub_Categories.Where(x => x.Cat_Id == id).Select(x => x);
+            return sub.ToList();
+        }
+
+        public bool updateSubCat(Sub_Categories emp)
+        {
+            ctx.Entry(emp).State = System.Data.EntityState.Modified;
+            ctx.SaveChanges();
+            return false;
+        }
+
+        public void DeleteSubCat(int id)
+        {
+            Sub_Categories sub = ctx.Sub_Categories.First(x => x.Id == id);
+            if (sub == null) return;
+            foreach (Brand b in sub.Brand.ToList())
+            {
+                DeleteBrand(b.Id);
+            }
+
+            ctx.Sub_Categories.Remove(sub);
+            ctx.SaveChanges();
+
+        }
+
+        public bool AddSubCat(string s1, string s2)
+        {
+            Categories cs = ctx.Categories.First(x => x.Name == s1);
+            int tempId = cs.Id;
+
+            foreach (Sub_Categories cat in cs.Sub_Categories)
+            {
+                if (s2 == cat.Name)
+                {
+                    return true;
+                }
+            }
+
+            Sub_Categories s = new Sub_Categories();
+            s.Name = s2;
+            s.Cat_Id = tempId;
+            ctx.Sub_Categories.Add(s);
+            ctx.SaveChanges();
+            return false;
+        }
+        #endregion
+
+        #region BRANDS
+        public List<Brand> getBrand()
+        {
+            IEnumerable<Brand> brands = ctx.Brand.Select(x => x);
+            return brands.ToList();
+        }
+        public bool updateBrand(Brand cat)
+        {
+            ctx.Entry(cat).State = System.Data.EntityState.Modified;
+            ctx.SaveChanges();
+            return false;
+        }
+        public void DeleteBrand(int id)
+        {
+            Brand brand = ctx.Brand.First(x => x.Id == id);
+            if (brand == null)  return;
+            foreach(Product p in brand.Product.ToList())
+            {
+                DeleteProduct(p.Id);
+            }
+            ctx.Brand.Remove(brand);
+            ctx.SaveChanges();
+
+        }
+
+        public List<Brand> proBrand(int s1, string s2)
+        {
+            Categories cs = ctx.Categories.First(x => x.Id == s1);            
+            foreach (Sub_Categories cat in cs.Sub_Categories)
+            {
+                if (s2 == cat.Name)
+                {
+                    return cat.Brand.ToList();
+                }
+            }
+            return null;
+           
+        }
+
+
+        public List<Brand> getBrand2(int id)
+        {
+            IEnumerable<Brand> b = ctx.Brand.Where(x => x.Sub_Cat_Id == id).Select(x => x);
+            return b.ToList();
+        }
+
+
+        public bool AddBrand(int s1, string s2, string s3)
+        {
+            Categories cs = ctx.Categories.First(x => x.Id == s1);
+            Brand b = new Brand();
+
+            foreach (Sub_Categories cat in cs.Sub_Categories)
+            {
+                if (s2 == cat.Name)
+                {
+                    b.Sub_Cat_Id = cat.Id;
+                    foreach (Brand br in cat.Brand)
+                    {
+                        if (s3 == br.Name)
+                        {
+                            return true;
+                        }
+                    }
+                }
+            }
+
+            b.Name = s3;
+
+            ctx.Brand.Add(b);
+            ctx.SaveChanges();
+            return false;
+        }
+        #endregion
+
+        #region Products
+
+        public List<Product> getProduct(int id)
+        {
+            IEnumerable<Product> p = ctx.Product.Where(x => x.Brand_Id == id).Select(x => x);
+            return p.ToList();
+        }
+
+
+
+        #endregion
+
+        public bool cart(string type, int itemId, int CustId)
+        {
+            Cart c = new Cart();
+            c.Type = type;
+            c.ItemId = itemId;
+            c.CustId = CustId;
+            ctx.Cart.Add(c);
+            ctx.SaveChanges();
+            return true;
+        }
+    }
+}
