@@ -199,7 +199,7 @@ namespace MVC.Controllers
             customer.Description = Request["description"];
             customer.Price = int.Parse(Request["price"]);
 
-            me.Entry(customer).State = System.Data.EntityState.Modified;
+            me.Entry(customer).State = System.Data.Entity.EntityState.Modified;
             me.SaveChanges();
             return RedirectToAction("Product");
         }

@@ -49,7 +49,7 @@ namespace MVC.Controllers
             foreach (Cart cp in cu)
             {
                 cp.Type = "sold";
-                c.Entry(cp).State = System.Data.EntityState.Modified;               
+                c.Entry(cp).State = System.Data.Entity.EntityState.Modified;               
             }
             c.SaveChanges();
             return View("Index");

@@ -102,7 +102,7 @@ namespace MVC.Models
         }
         public bool updateC(Customer emp)
         {
-            ctx.Entry(emp).State = System.Data.EntityState.Modified;
+            ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
@@ -118,7 +118,7 @@ namespace MVC.Models
         #region CATEGORY
         public bool updateCat(Categories emp)
         {
-            ctx.Entry(emp).State = System.Data.EntityState.Modified;
+            ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
@@ -180,7 +180,7 @@ namespace MVC.Models
 
         public bool updateSubCat(Sub_Categories emp)
         {
-            ctx.Entry(emp).State = System.Data.EntityState.Modified;
+            ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
@@ -229,7 +229,7 @@ namespace MVC.Models
         }
         public bool updateBrand(Brand cat)
         {
-            ctx.Entry(cat).State = System.Data.EntityState.Modified;
+            ctx.Entry(cat).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }

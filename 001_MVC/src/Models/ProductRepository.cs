@@ -119,7 +119,7 @@ namespace MVC.Models
 
         public bool updateC(Customer emp)
         {
-            ctx.Entry<Customer>(emp).State = System.Data.EntityState.Modified;
+            ctx.Entry<Customer>(emp).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;         
         }
@@ -133,7 +133,7 @@ namespace MVC.Models
         #region Category
         public bool updateCat(Categories emp)
         {
-            ctx.Entry<Categories>(emp).State = System.Data.EntityState.Modified;
+            ctx.Entry<Categories>(emp).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
@@ -178,7 +178,7 @@ namespace MVC.Models
 
         public bool updateSubCat(Sub_Categories emp)
         {
-            ctx.Entry<Sub_Categories>(emp).State = System.Data.EntityState.Modified;
+            ctx.Entry<Sub_Categories>(emp).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
@@ -246,7 +246,7 @@ namespace MVC.Models
 
         public bool updateBrand(Brand cat)
         {
-            ctx.Entry<Brand>(cat).State = System.Data.EntityState.Modified;
+            ctx.Entry<Brand>(cat).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }

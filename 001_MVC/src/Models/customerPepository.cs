@@ -108,7 +108,7 @@ namespace MVC.Models
                 }
             }
 
-            ctx.Entry(emp).State = System.Data.EntityState.Modified;
+            ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
@@ -173,7 +173,7 @@ namespace MVC.Models
                 }
 
             }
-            ctx.Entry(emp).State = System.Data.EntityState.Modified;
+            ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
@@ -226,7 +226,7 @@ namespace MVC.Models
                     return true;
                 }
             }
-            ctx.Entry(cat).State = System.Data.EntityState.Modified;
+            ctx.Entry(cat).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
@@ -331,7 +331,7 @@ namespace MVC.Models
                 }
 
             }
-            ctx.Entry(emp).State = System.Data.EntityState.Modified;
+            ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }

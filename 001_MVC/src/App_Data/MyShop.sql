@@ -1,0 +1,23 @@
+-- The shop's database (MyEntities): its tables and seed rows. The start script makes MyShop.db from it.
+CREATE TABLE Customer (Id INTEGER PRIMARY KEY, Name nvarchar, Email nvarchar, Password nvarchar, Address nvarchar,
+  Country nvarchar, Gender nvarchar, Year integer, Note nvarchar, Type nvarchar);
+CREATE TABLE Categories (Id INTEGER PRIMARY KEY, Name nvarchar);
+CREATE TABLE Sub_Categories (Id INTEGER PRIMARY KEY, Name nvarchar, Cat_Id integer NOT NULL REFERENCES Categories(Id));
+CREATE TABLE Brand (Id INTEGER PRIMARY KEY, Name nvarchar, Sub_Cat_Id integer NOT NULL REFERENCES Sub_Categories(Id));
+CREATE TABLE Product (Id INTEGER PRIMARY KEY, Name nvarchar, Description nvarchar, Color_Id integer, Price integer,
+  Size_Id integer, Status nvarchar, Brand_Id integer NOT NULL REFERENCES Brand(Id));
+CREATE TABLE Cart (Id INTEGER PRIMARY KEY, CustId integer NOT NULL REFERENCES Customer(Id),
+  ItemId integer NOT NULL REFERENCES Product(Id), Type nvarchar);
+CREATE TABLE Size (Id INTEGER PRIMARY KEY, Small nvarchar, Medium nvarchar, Large nvarchar, Size_Id integer NOT NULL REFERENCES Product(Id));
+CREATE TABLE Color (Id INTEGER PRIMARY KEY, Red nvarchar, White nvarchar, Black nvarchar, Green nvarchar, Color_Id integer NOT NULL REFERENCES Product(Id));
+
+INSERT INTO Customer (Name, Email, Password, Address, Country, Gender, Year, Note, Type) VALUES
+  ('Admin', 'admin@shop.test', 'admin', 'Main Street 1', 'Poland', 'Male', 1980, 'shop admin', 'Admin'),
+  ('Anna', 'anna@shop.test', 'anna', 'Side Street 2', 'Poland', 'Female', 1990, 'regular customer', 'Customer');
+INSERT INTO Categories (Name) VALUES ('Clothes'), ('Electronics');
+INSERT INTO Sub_Categories (Name, Cat_Id) VALUES ('Shirts', 1), ('Shoes', 1), ('Phones', 2);
+INSERT INTO Brand (Name, Sub_Cat_Id) VALUES ('Polo', 1), ('Runner', 2), ('Nokla', 3);
+INSERT INTO Product (Name, Description, Color_Id, Price, Size_Id, Status, Brand_Id) VALUES
+  ('Blue Shirt', 'cotton shirt', 2, 120, 2, 'available', 1),
+  ('Trail Shoe', 'running shoe', 2, 350, 2, 'available', 2),
+  ('Phone X', 'smart phone', 2, 999, 2, 'available', 3);
