@@ -148,7 +148,7 @@ namespace MVC.Controllers
                 HttpPostedFileBase fileBase = Request.Files[0];
                 if (fileBase != null && fileBase.ContentLength > 0)
                 {
-                    fileBase.SaveAs(Server.MapPath("~"+"\\images\\" + image));
+                    fileBase.SaveAs(Server.MapPath("~/images/" + image));
                 }
 
                 me.Product.Add(prod);
@@ -238,7 +238,7 @@ namespace MVC.Controllers
         }
         public ActionResult Category_Adding2(Categories cat)
         {
-            if (pr.AddCat(cat))
+            if (!pr.AddCat(cat))
             {
                 return RedirectToAction("Categories");
             }
@@ -332,7 +332,7 @@ namespace MVC.Controllers
         //---------------------------------------------
         public ActionResult SubCategoryAdding(string category, string sub_cat)
         {
-            if (pr.AddSubCat(category, sub_cat))
+            if (!pr.AddSubCat(category, sub_cat))
             {
                 return RedirectToAction("Sub_Categories");
             }
@@ -344,7 +344,7 @@ namespace MVC.Controllers
         //---------------------------------------------
         public ActionResult AddingBrand(int sid, string sub_cat, string brand)
         {
-            if (pr.AddBrand(sid, sub_cat, brand))
+            if (!pr.AddBrand(sid, sub_cat, brand))
             {
                 return RedirectToAction("Sub_Categories");
             }
