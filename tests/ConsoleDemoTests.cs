@@ -38,5 +38,15 @@ namespace Tests
                 "Wprowadź tekst: Długość tekstu: 0" + nl + "Liczba przechowywanych łańcuchów: 3" + nl +
                 "OK." + nl, output);
         }
+
+        [Fact]
+        public void EndOfInputWithoutAnEmptyLineCountsTheEndAsAnEmptyLine()
+        {
+            var output = Run("abc\n");
+
+            var nl = Environment.NewLine;
+            Assert.EndsWith(
+                "Wprowadź tekst: Długość tekstu: 0" + nl + "Liczba przechowywanych łańcuchów: 2" + nl + "OK." + nl, output);
+        }
     }
 }
