@@ -1,29 +1,32 @@
 using System;
-using System.IO;
+using System.Diagnostics;
+using System.Text;
 using Xunit;
 
 namespace Tests
 {
     public class ConsoleDemoTests
     {
-        // Runs the console demo through its own Main with the given standard input.
+        // Runs the built console demo as its users do, under mono, with the given standard input.
         static string Run(string input)
         {
-            var stdin = Console.In;
-            var stdout = Console.Out;
-            var output = new StringWriter();
-            try
+            var exe = new Uri(typeof(MVC.Model.MVC_Model).Assembly.CodeBase).LocalPath;
+            var start = new ProcessStartInfo("mono", "\"" + exe + "\"")
             {
-                Console.SetIn(new StringReader(input));
-                Console.SetOut(output);
-                typeof(MVC.Model.MVC_Model).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
-            }
-            finally
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                StandardOutputEncoding = Encoding.UTF8,
+            };
+            start.EnvironmentVariables["LANG"] = "C.UTF-8";
+            using (var demo = Process.Start(start))
             {
-                Console.SetIn(stdin);
-                Console.SetOut(stdout);
+                demo.StandardInput.Write(input);
+                demo.StandardInput.Close();
+                var output = demo.StandardOutput.ReadToEnd();
+                demo.WaitForExit();
+                return output;
             }
-            return output.ToString();
         }
 
         [Fact]
@@ -31,7 +34,7 @@ namespace Tests
         {
             var output = Run("abc\nhello world\n\nnot read\n");
 
-            var nl = Environment.NewLine;
+            const string nl = "\n";
             Assert.Equal(
                 "Wprowadź tekst: Długość tekstu: 3" + nl + "Liczba przechowywanych łańcuchów: 1" + nl +
                 "Wprowadź tekst: Długość tekstu: 11" + nl + "Liczba przechowywanych łańcuchów: 2" + nl +
@@ -44,7 +47,7 @@ namespace Tests
         {
             var output = Run("abc\n");
 
-            var nl = Environment.NewLine;
+            const string nl = "\n";
             Assert.EndsWith(
                 "Wprowadź tekst: Długość tekstu: 0" + nl + "Liczba przechowywanych łańcuchów: 2" + nl + "OK." + nl, output);
         }
