@@ -10,8 +10,7 @@ namespace Tests
         // Runs the built console demo as its users do, under mono, with the given standard input.
         static string Run(string input)
         {
-            var exe = new Uri(typeof(MVC.Model.MVC_Model).Assembly.CodeBase).LocalPath;
-            var start = new ProcessStartInfo("mono", "\"" + exe + "\"")
+            var start = new ProcessStartInfo("mono", "\"" + new Uri(typeof(MVC.Model.MVC_Model).Assembly.CodeBase).LocalPath + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
@@ -23,33 +22,24 @@ namespace Tests
             {
                 demo.StandardInput.Write(input);
                 demo.StandardInput.Close();
-                var output = demo.StandardOutput.ReadToEnd();
-                demo.WaitForExit();
-                return output;
+                return demo.StandardOutput.ReadToEnd();
             }
         }
 
         [Fact]
         public void EachLineShowsItsLengthAndTheCountUntilAnEmptyLine()
         {
-            var output = Run("abc\nhello world\n\nnot read\n");
-
-            const string nl = "\n";
             Assert.Equal(
-                "Wprowadź tekst: Długość tekstu: 3" + nl + "Liczba przechowywanych łańcuchów: 1" + nl +
-                "Wprowadź tekst: Długość tekstu: 11" + nl + "Liczba przechowywanych łańcuchów: 2" + nl +
-                "Wprowadź tekst: Długość tekstu: 0" + nl + "Liczba przechowywanych łańcuchów: 3" + nl +
-                "OK." + nl, output);
+                "Wprowadź tekst: Długość tekstu: 3\nLiczba przechowywanych łańcuchów: 1\n" +
+                "Wprowadź tekst: Długość tekstu: 11\nLiczba przechowywanych łańcuchów: 2\n" +
+                "Wprowadź tekst: Długość tekstu: 0\nLiczba przechowywanych łańcuchów: 3\nOK.\n",
+                Run("abc\nhello world\n\nnot read\n"));
         }
 
         [Fact]
         public void EndOfInputWithoutAnEmptyLineCountsTheEndAsAnEmptyLine()
         {
-            var output = Run("abc\n");
-
-            const string nl = "\n";
-            Assert.EndsWith(
-                "Wprowadź tekst: Długość tekstu: 0" + nl + "Liczba przechowywanych łańcuchów: 2" + nl + "OK." + nl, output);
+            Assert.EndsWith("Wprowadź tekst: Długość tekstu: 0\nLiczba przechowywanych łańcuchów: 2\nOK.\n", Run("abc\n"));
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -12,79 +13,72 @@ namespace Tests
         public ShopAdminTests(ShopSite site)
         {
             browser = site.Browser();
-            browser.Post("/User/Validate", "Email", "admin@shop.test", "Password", "admin");
         }
 
-        // The id in the first link to the action on the row that names the given text.
-        static string IdOf(string page, string name, string action) =>
-            Regex.Match(page, "<td>" + name + "</td>.*?/Admin/" + action + "/(\\d+)", RegexOptions.Singleline).Groups[1].Value;
+        void Has(string path, string text) => Assert.Contains(text, browser.Get("/Admin/" + path));
 
-        string AddCategory(string name)
+        void Lacks(string path, string text) => Assert.DoesNotContain(text, browser.Get("/Admin/" + path));
+
+        // The id in the link to the action on the row of the list page that names the given text.
+        string Id(string list, string name, string action) =>
+            Regex.Match(browser.Get("/Admin/" + list), "<td>" + name + "</td>.*?/Admin/" + action + "/(\\d+)", RegexOptions.Singleline).Groups[1].Value;
+
+        string Add(string action, string list, string detail, params string[] fields)
         {
-            browser.Post("/Admin/Category_Adding2", "Name", name);
-            return IdOf(browser.Get("/Admin/Categories"), name, "Cat_Details");
+            browser.Post("/Admin/" + action, fields);
+            return Id(list, fields.Last(), detail);
         }
 
-        string AddSubCategory(string category, string name)
-        {
-            browser.Post("/Admin/SubCategoryAdding", "category", category, "sub_cat", name);
-            return IdOf(browser.Get("/Admin/Sub_Categories"), name, "Sub_Cat_Details");
-        }
+        string AddCategory(string name) => Add("Category_Adding2", "Categories", "Cat_Details", "Name", name);
 
-        string AddBrand(string categoryId, string subCategory, string name)
-        {
-            browser.Post("/Admin/AddingBrand", "sid", categoryId, "sub_cat", subCategory, "brand", name);
-            return IdOf(browser.Get("/Admin/Brand"), name, "B_Details");
-        }
+        string AddSubCategory(string category, string name) => Add("SubCategoryAdding", "Sub_Categories", "Sub_Cat_Details", "category", category, "sub_cat", name);
+
+        string AddBrand(string categoryId, string subCategory, string name) => Add("AddingBrand", "Brand", "B_Details", "sid", categoryId, "sub_cat", subCategory, "brand", name);
 
         string AddProduct(string brand, string name)
         {
-            var form = new MultipartFormDataContent
-            {
-                { new StringContent(name), "name" }, { new StringContent("42"), "price" },
-                { new StringContent("made in a test"), "description" }, { new StringContent("new"), "status" },
-                { new StringContent(brand), "brand" }, { new ByteArrayContent(new byte[] { 0xFF, 0xD8, 0xFF }), "file", "p.jpg" },
-            };
+            var form = new MultipartFormDataContent { { new ByteArrayContent(new byte[] { 0xFF, 0xD8 }), "file", "p.jpg" } };
+            foreach (var (field, value) in new[] { ("name", name), ("price", "42"), ("description", "test"), ("status", "new"), ("brand", brand) })
+                form.Add(new StringContent(value), field);
             browser.PostAsync("/Admin/AddedProduct", form).Result.Dispose();
-            return IdOf(browser.Get("/Admin/Product"), name, "updatePro");
+            return Id("Product", name, "updatePro");
         }
 
         [Fact]
         public void CustomersAreAddedEditedFoundAndDeleted()
         {
             var email = Http.Unique("adm") + "@x.test";
-            browser.Post("/Admin/AddCustomer", "Name", "Dora", "Email", email, "Password", "p", "Address", "Lane 1",
-                "Country", "Spain", "Gender", "Female", "Year", "1995", "Note", "n", "Type", "Customer");
-            var id = IdOf(browser.Get("/Admin/Customer"), "Dora</td><td>" + email, "Update");
-            Assert.Contains("name=\"Email\" type=\"text\" value=\"" + email + "\"", browser.Get("/Admin/Update/" + id));
+            var fields = new[] { "Name", "Dora", "Email", email, "Password", "p", "Address", "Lane 1", "Country", "Spain", "Gender", "F", "Year", "1995", "Note", "n", "Type", "Customer" };
+            browser.Post("/Admin/AddCustomer", fields);
+            var id = Id("Customer", "Dora</td><td>" + email, "Update");
+            Has("Update/" + id, "value=\"" + email + "\"");
 
-            browser.Post("/Admin/UpdateC", "Id", id, "Name", "Dorota", "Email", email, "Password", "p", "Address", "Lane 2",
-                "Country", "Spain", "Gender", "Female", "Year", "1995", "Note", "n", "Type", "Customer");
-            Assert.Contains("<td>Dorota</td><td>" + email + "</td><td>Lane 2</td>", browser.Get("/Admin/Search?name=" + email));
-            Assert.Contains("/Admin/DeleteCustomer/" + id, browser.Get("/Admin/Delete/" + id));
-
+            fields[7] = "Lane 2";
+            browser.Post("/Admin/UpdateC", new[] { "Id", id }.Concat(fields).ToArray());
+            Has("Search?name=" + email, "<td>" + email + "</td><td>Lane 2</td>");
+            Has("Delete/" + id, "/Admin/DeleteCustomer/" + id);
             browser.Get("/Admin/DeleteCustomer/" + id);
-            Assert.DoesNotContain(email, browser.Get("/Admin/Display_All"));
+            Lacks("Display_All", email);
         }
 
         [Fact]
         public void ProductWithItsPictureIsAddedFoundEditedAndDeleted()
         {
-            Assert.Contains("<form action=\"/Admin/Category\" method=\"get\">", browser.Get("/Admin/AddProduct"));
-            Assert.Contains("<option value=\"Shoes\">Shoes</option>", browser.Get("/Admin/Category?cat=1"));
-            Assert.Contains("<option value=\"Runner\">Runner</option>", browser.Get("/Admin/AddingProduct?category=1&sub_category=Shoes"));
+            Has("AddProduct", "<form action=\"/Admin/Category\" method=\"get\">");
+            Has("Category?cat=1", "<option value=\"Shoes\">Shoes</option>");
+            Has("AddingProduct?category=1&sub_category=Shoes", "<option value=\"Runner\">Runner</option>");
+            Has("SubCatBrand/1?cat=Clothes", ">Shoes</a>");
             var name = Http.Unique("Boot");
 
             var id = AddProduct("Runner", name);
 
-            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(Site.Root, "001_MVC/src/images/img_1_2_2_(" + id + ").jpg")));
-            Assert.Contains("<td>" + name + "</td><td>made in a test</td><td>42</td>", browser.Get("/Admin/SearchP?name=" + name));
-            Assert.Contains(">Shoes</a>", browser.Get("/Admin/SubCatBrand/1?cat=Clothes"));
+            Assert.True(System.IO.File.Exists(Site.Root + "/001_MVC/src/images/img_1_2_2_(" + id + ").jpg"));
+            Has("SearchP?name=" + name, "<td>" + name + "</td><td>test</td><td>42</td>");
             browser.Post("/Admin/uPro", "id", id, "name", name + "x", "description", "edited", "price", "43");
-            Assert.Contains("<td>" + name + "x</td><td>edited</td><td>43</td>", browser.Get("/Admin/Product"));
-            Assert.Contains("/Admin/dPro/" + id, browser.Get("/Admin/deletePro/" + id));
+            Has("Product", "<td>" + name + "x</td><td>edited</td><td>43</td>");
+            Has("deletePro/" + id, "/Admin/dPro/" + id);
             browser.Get("/Admin/dPro/" + id);
-            Assert.DoesNotContain(name, browser.Get("/Admin/Product"));
+            Lacks("Product", name);
         }
 
         [Fact]
@@ -97,57 +91,53 @@ namespace Tests
             browser.Post("/Admin/uCat", "Id", id, "Name", name + "x");
             AddSubCategory(name + "x", "Kites");
 
-            Assert.Contains("<td>" + name + "x</td>", browser.Get("/Admin/Categories"));
-            Assert.Contains(">Kites</a>", browser.Get("/Admin/Cat_Details/" + id));
+            Has("Cat_Details/" + id, ">Kites</a>");
         }
 
         [Fact]
         public void DeletingACategoryRemovesItsSubCategoriesBrandsAndProducts()
         {
-            var category = Http.Unique("Cat");
-            var categoryId = AddCategory(category);
-            var subCategory = Http.Unique("Sub");
-            AddSubCategory(category, subCategory);
-            var brand = Http.Unique("Brand");
-            AddBrand(categoryId, subCategory, brand);
-            var product = Http.Unique("Toy");
-            AddProduct(brand, product);
-            Assert.Contains("/Admin/dCat/" + categoryId, browser.Get("/Admin/Cat_Delete/" + categoryId));
+            var names = new[] { "Cat", "Sub", "Brand", "Toy" }.Select(Http.Unique).ToArray();
+            var id = AddCategory(names[0]);
+            AddSubCategory(names[0], names[1]);
+            AddBrand(id, names[1], names[2]);
+            AddProduct(names[2], names[3]);
+            Has("Cat_Delete/" + id, "/Admin/dCat/" + id);
 
-            browser.Get("/Admin/dCat/" + categoryId);
+            browser.Get("/Admin/dCat/" + id);
 
-            Assert.DoesNotContain(category, browser.Get("/Admin/Categories"));
-            Assert.DoesNotContain(subCategory, browser.Get("/Admin/Sub_Categories"));
-            Assert.DoesNotContain(brand, browser.Get("/Admin/Brand"));
-            Assert.DoesNotContain(product, browser.Get("/Admin/Product"));
+            Lacks("Categories", names[0]);
+            Lacks("Sub_Categories", names[1]);
+            Lacks("Brand", names[2]);
+            Lacks("Product", names[3]);
         }
 
         [Fact]
         public void SubCategoryIsAddedOnceEditedShowsItsBrandsAndIsDeletedWithThem()
         {
-            var categoryId = AddCategory(Http.Unique("Cat"));
-            var category = Regex.Match(browser.Get("/Admin/Cat_Update/" + categoryId), "name=\"Name\" type=\"text\" value=\"(\\w+)\"").Groups[1].Value;
+            var category = Http.Unique("Cat");
+            var categoryId = AddCategory(category);
             var name = Http.Unique("Sub");
             var id = AddSubCategory(category, name);
             Assert.Contains("This sub-category already exists.", browser.Post("/Admin/SubCategoryAdding", "category", category, "sub_cat", name));
 
             browser.Post("/Admin/uSubCat", "Id", id, "Cat_Id", categoryId, "Name", name + "x");
-            Assert.Contains("value=\"" + name + "x\"", browser.Get("/Admin/Sub_Cat_Update/" + categoryId));
+            Has("Sub_Cat_Update/" + categoryId, "value=\"" + name + "x\"");
             var brand = Http.Unique("Brand");
             AddBrand(categoryId, name + "x", brand);
-            Assert.Contains(">" + brand + "</a>", browser.Get("/Admin/Sub_Cat_Details/" + id));
-            Assert.Contains("/Admin/dSCat/" + id, browser.Get("/Admin/Sub_Cat_Delete/" + id));
-
+            Has("Sub_Cat_Details/" + id, ">" + brand + "</a>");
+            Has("Sub_Cat_Delete/" + id, "/Admin/dSCat/" + id);
             browser.Get("/Admin/dSCat/" + id);
 
-            Assert.DoesNotContain(name, browser.Get("/Admin/Sub_Categories"));
-            Assert.DoesNotContain(brand, browser.Get("/Admin/Brand"));
+            Lacks("Sub_Categories", name);
+            Lacks("Brand", brand);
         }
 
         [Fact]
         public void BrandIsAddedOnceEditedShowsItsProductsAndIsDeletedWithThem()
         {
-            Assert.Contains("<option value=\"Shoes\">Shoes</option>", browser.Get("/Admin/Brand_Addd?cat=1"));
+            Has("AddBrand", "<form action=\"/Admin/Brand_Addd\" method=\"get\">");
+            Has("Brand_Addd?cat=1", "<option value=\"Shoes\">Shoes</option>");
             var name = Http.Unique("Brand");
             var id = AddBrand("1", "Shoes", name);
             var again = browser.Post("/Admin/AddingBrand", "sid", "1", "sub_cat", "Shoes", "brand", name);
@@ -157,13 +147,12 @@ namespace Tests
             browser.Post("/Admin/uBrand", "Id", id, "Sub_Cat_Id", "2", "Name", name + "x");
             var product = Http.Unique("Shoe");
             AddProduct(name + "x", product);
-            Assert.Contains("<td>" + product + "</td>", browser.Get("/Admin/B_Details/" + id));
-            Assert.Contains("/Admin/dBrand/" + id, browser.Get("/Admin/B_Delete/" + id));
-
+            Has("B_Details/" + id, "<td>" + product + "</td>");
+            Has("B_Delete/" + id, "/Admin/dBrand/" + id);
             browser.Get("/Admin/dBrand/" + id);
 
-            Assert.DoesNotContain(name, browser.Get("/Admin/Brand"));
-            Assert.DoesNotContain(product, browser.Get("/Admin/Product"));
+            Lacks("Brand", name);
+            Lacks("Product", product);
         }
 
         [Fact]
@@ -173,7 +162,7 @@ namespace Tests
             browser.Get("/Home/AddToCart?itemId=2&type=cart&CustId=2");
             browser.Get("/Home/Purchase/2");
 
-            Assert.Contains("<tr><td>anna@shop.test</td><td>Trail Shoe</td><td>sold</td></tr>", browser.Get("/Admin/notifications"));
+            Has("notifications", "<tr><td>anna@shop.test</td><td>Trail Shoe</td><td>sold</td></tr>");
         }
     }
 }

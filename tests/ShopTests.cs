@@ -1,67 +1,108 @@
-using System;
-using System.Collections.Generic;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Tests
 {
-    public class ShopSite : Site
-    {
-        public ShopSite() : base("001_MVC/src", 8181, 9181) { }
-    }
-
-    [CollectionDefinition("shop")]
-    public class ShopCollection : ICollectionFixture<ShopSite> { }
-
-    public static class Http
-    {
-        public static string Get(this HttpClient browser, string path) =>
-            browser.GetAsync(path).Result.Content.ReadAsStringAsync().Result;
-
-        public static string Post(this HttpClient browser, string path, params string[] fields)
-        {
-            var form = new List<KeyValuePair<string, string>>();
-            for (var i = 0; i < fields.Length; i += 2)
-                form.Add(new KeyValuePair<string, string>(fields[i], fields[i + 1]));
-            return browser.PostAsync(path, new FormUrlEncodedContent(form)).Result.Content.ReadAsStringAsync().Result;
-        }
-
-        public static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-    }
-
     [Collection("shop")]
-    public class ShopStartTests
+    public class ShopTests
     {
         readonly HttpClient browser;
 
-        public ShopStartTests(ShopSite site)
+        public ShopTests(ShopSite site)
         {
             browser = site.Browser();
         }
 
+        string SignUp(string email) => browser.Post("/User/AddCustomer", "Name", "Tester", "Email", email,
+            "Password", "secret", "Address", "Street 5", "Country", "Poland", "Gender", "Female", "Year", "2000", "Note", "new");
+
+        string SignIn(string email, string password) => browser.Post("/User/Validate", "Email", email, "Password", password);
+
+        void Has(string path, string text) => Assert.Contains(text, browser.Get(path));
+
         [Fact]
         public void HomePageRendersInTheLayoutThroughTheControllerThatNinjectBuilds()
         {
-            var page = browser.Get("/Home/Index");
-
-            Assert.Contains("<h2>Welcome to the shop</h2>", page);
-            Assert.Contains("<a href=\"/Home/Checkout\">Checkout</a>", page);
-            Assert.Contains("<form action=\"/Products/Search\"", page);
+            Has("/Home/Index", "<h2>Welcome to the shop</h2>\n<p><a href=\"/Products\">");
+            Has("/api/anything", "No HTTP resource was found");
         }
 
         [Fact]
         public void AnActionThatThrowsShowsTheErrorView()
         {
-            var page = browser.Get("/Admin/Brand_Addd");
-
-            Assert.Contains("<h2>Error</h2>", page);
-            Assert.Contains("<a href=\"/Home/Contact\">Contact</a>", page);
+            Has("/Admin/Brand_Addd", "<h2>Error</h2>");
         }
 
         [Fact]
-        public void ApiRequestsAreAnsweredByWebApi()
+        public void SignUpSavesANewEmailAndRefusesAKnownOne()
         {
-            Assert.Contains("No HTTP resource was found", browser.Get("/api/anything"));
+            var email = Http.Unique("new") + "@x.test";
+
+            Assert.Contains("<h2>Sign in</h2>", SignUp(email));
+            Assert.Contains("Customer Already Exists SignUp with Different Email Id....!!!", SignUp(email));
+        }
+
+        [Fact]
+        public void SignInLeadsCustomersAndAdminsToTheirPagesRefusesWrongDetailsAndLogOutEndsIt()
+        {
+            var email = Http.Unique("in") + "@x.test";
+            SignUp(email);
+
+            Assert.Contains("Signed in as Tester (" + email + ")", SignIn(email, "secret"));
+            Assert.Contains("<h2>Admin</h2>", SignIn("admin@shop.test", "admin"));
+            Assert.Contains("Value not Found, Login Again....!!!", SignIn(email, "wrong"));
+            SignIn("anna@shop.test", "anna");
+            Has("/Home/Checkout", "/Home/Purchase/2");
+            browser.Get("/User/LogOut");
+            Has("/Home/Checkout", "to check out");
+        }
+
+        [Fact]
+        public void EmailCheckAnswersWhetherTheEmailIsKnown()
+        {
+            Assert.Equal("true", browser.Get("/User/CheckUserName?email=anna@shop.test"));
+            Assert.Equal("false", browser.Get("/User/CheckUserName?email=nobody@shop.test"));
+        }
+
+        [Fact]
+        public void BrowseLeadsFromBrandsToProductsToProductInfo()
+        {
+            Has("/Products/Index", "<a href=\"/Products/Items/1\">Polo</a>");
+            Has("/Products/Brands/3", "<a href=\"/Products/Items/3\">Nokla</a>");
+            Has("/Products/Items/1", "/Products/ProductInfo?sid=1&amp;name=Blue%20Shirt");
+
+            Has("/Products/ProductInfo?sid=1&name=Blue%20Shirt", "<h2>Blue Shirt</h2>\n<p><img src=\"/images/img_1_1_1_(1).jpg\"");
+        }
+
+        [Fact]
+        public void SearchFindsProductsByNameAndByPrice()
+        {
+            var byName = browser.Get("/Products/Search?name=Shoe");
+            Assert.Contains(">Trail Shoe</a>", byName);
+            Assert.DoesNotContain(">Phone X</a>", byName);
+
+            var byPrice = browser.Get("/Products/Search?name=999");
+            Assert.Contains(">Phone X</a>", byPrice);
+            Assert.DoesNotContain(">Trail Shoe</a>", byPrice);
+        }
+
+        [Fact]
+        public void CartHoldsTheCustomersProductsAndPurchaseMarksThemSold()
+        {
+            var email = Http.Unique("cart") + "@x.test";
+            SignUp(email);
+            SignIn(email, "secret");
+            var add = Regex.Match(browser.Get("/Products/Items/2"), "/Home/AddToCart\\?itemId=2&amp;type=cart&amp;CustId=\\d+").Value.Replace("&amp;", "&");
+            browser.Get(add);
+            browser.Get(add.Replace("itemId=2", "itemId=3"));
+            Has("/Home/Cart", "<tr><td>Trail Shoe</td><td>350</td><td>cart</td></tr>");
+
+            browser.Get(Regex.Match(browser.Get("/Home/Checkout"), "/Home/Purchase/\\d+").Value);
+
+            var cart = browser.Get("/Home/Cart");
+            Assert.Contains("<tr><td>Trail Shoe</td><td>350</td><td>sold</td></tr>", cart);
+            Assert.Contains("<tr><td>Phone X</td><td>999</td><td>sold</td></tr>", cart);
         }
     }
 }

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Threading;
+using Xunit;
 
 namespace Tests
 {
@@ -14,22 +17,17 @@ namespace Tests
             Path.GetFullPath(Path.Combine(Path.GetDirectoryName(new Uri(typeof(Site).Assembly.CodeBase).LocalPath), "..", ".."));
 
         readonly Process serve;
-        public readonly string Url;
+        readonly string url;
 
-        protected Site(string folder, int port, int fastcgiPort)
+        protected Site(string folder, int port)
         {
-            Url = "http://127.0.0.1:" + port;
-            serve = Process.Start(new ProcessStartInfo("bash", $"serve.sh {folder} {port} {fastcgiPort}")
-            {
-                WorkingDirectory = Root,
-                UseShellExecute = false,
-            });
-            var client = new HttpClient();
+            url = "http://127.0.0.1:" + port;
+            serve = Process.Start(new ProcessStartInfo("bash", $"serve.sh {folder} {port} {port + 1000}") { WorkingDirectory = Root, UseShellExecute = false });
             for (var until = DateTime.Now.AddSeconds(120); ; Thread.Sleep(500))
             {
                 try
                 {
-                    client.GetAsync(Url + "/").Result.Dispose();
+                    new HttpClient().GetAsync(url).Result.Dispose();
                     return;
                 }
                 catch (Exception) when (DateTime.Now < until && !serve.HasExited)
@@ -40,12 +38,32 @@ namespace Tests
 
         /// <summary>A browser of its own: its own cookies, so its own session.</summary>
         public HttpClient Browser() =>
-            new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(Url) };
+            new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(url) };
 
         public void Dispose()
         {
             Process.Start("kill", serve.Id.ToString()).WaitForExit();
             serve.WaitForExit();
         }
+    }
+
+    public class ShopSite : Site { public ShopSite() : base("001_MVC/src", 8181) { } }
+
+    public class WebFormsSite : Site { public WebFormsSite() : base("002_WebForms/src", 8182) { } }
+
+    [CollectionDefinition("shop")] public class ShopCollection : ICollectionFixture<ShopSite> { }
+
+    [CollectionDefinition("webforms")] public class WebFormsCollection : ICollectionFixture<WebFormsSite> { }
+
+    public static class Http
+    {
+        public static string Get(this HttpClient browser, string path) =>
+            browser.GetAsync(path).Result.Content.ReadAsStringAsync().Result;
+
+        /// <summary>Posts a form of name, value, name, value...</summary>
+        public static string Post(this HttpClient browser, string path, params string[] fields) => browser.PostAsync(path, new FormUrlEncodedContent(
+            Enumerable.Range(0, fields.Length / 2).Select(i => new KeyValuePair<string, string>(fields[2 * i], fields[2 * i + 1])))).Result.Content.ReadAsStringAsync().Result;
+
+        public static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
     }
 }

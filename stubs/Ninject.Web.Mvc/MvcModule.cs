@@ -1,6 +1,6 @@
-// Stand-in for the Ninject.MVC3 package, which no registry serves here. The kernel loads this module
-// by itself (its extension search takes Ninject.Web*.dll from bin/), and the module hands the plugin
-// below to Ninject.Web.Common's Bootstrapper, which starts it.
+// Stand-in for the Ninject.MVC3 package, which no registry serves here. The kernel loads this module by
+// itself (its extension search takes Ninject.Web*.dll from bin/); the module hands Ninject.Web.Common's
+// Bootstrapper the plugin below, which it starts.
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -13,16 +13,13 @@ namespace Ninject.Web.Mvc
 {
     public class MvcModule : NinjectModule
     {
-        public override void Load()
-        {
-            Kernel.Components.Add<INinjectHttpApplicationPlugin, NinjectMvcHttpApplicationPlugin>();
-        }
+        public override void Load() => Kernel.Components.Add<INinjectHttpApplicationPlugin, NinjectMvcHttpApplicationPlugin>();
     }
 
     /// <summary>Sets MVC's dependency resolver over the kernel, so that controllers are built by it.</summary>
-    public class NinjectMvcHttpApplicationPlugin : NinjectComponent, INinjectHttpApplicationPlugin
+    public class NinjectMvcHttpApplicationPlugin : NinjectComponent, INinjectHttpApplicationPlugin, IDependencyResolver
     {
-        private readonly IKernel kernel;
+        readonly IKernel kernel;
 
         public NinjectMvcHttpApplicationPlugin(IKernel kernel)
         {
@@ -31,23 +28,10 @@ namespace Ninject.Web.Mvc
 
         public object RequestScope => HttpContext.Current;
 
-        public void Start()
-        {
-            DependencyResolver.SetResolver(new NinjectDependencyResolver(kernel));
-        }
+        public void Start() => DependencyResolver.SetResolver(this);
 
         public void Stop()
         {
-        }
-    }
-
-    public class NinjectDependencyResolver : IDependencyResolver
-    {
-        private readonly IKernel kernel;
-
-        public NinjectDependencyResolver(IKernel kernel)
-        {
-            this.kernel = kernel;
         }
 
         public object GetService(Type serviceType) => kernel.TryGet(serviceType);

@@ -1,7 +1,6 @@
-// Stand-in for Telerik OpenAccess's context (OpenAccess is not served here). It reads the rows of a
-// persistent class for real from the SQLite database that the named connection string points at,
-// through Mono.Data.Sqlite: class T is read from the table named as its plural (Customer -> Customers),
-// each column into the writable property of the same name.
+// Stand-in for Telerik OpenAccess's context (OpenAccess is not served here). It reads the rows of class T
+// for real, through Mono.Data.Sqlite, from the table named as its plural (Customer -> Customers) of the
+// database that the named connection string points at, each column into the property of the same name.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -23,24 +22,15 @@ namespace Telerik.OpenAccess
         {
             var rows = new List<T>();
             using (var connection = new SqliteConnection(connectionString))
-            using (var command = connection.CreateCommand())
             {
                 connection.Open();
-                command.CommandText = "SELECT * FROM \"" + typeof(T).Name + "s\"";
-                using (var reader = command.ExecuteReader())
+                var reader = new SqliteCommand("SELECT * FROM \"" + typeof(T).Name + "s\"", connection).ExecuteReader();
+                while (reader.Read())
                 {
-                    while (reader.Read())
-                    {
-                        var row = new T();
-                        for (var i = 0; i < reader.FieldCount; i++)
-                        {
-                            var property = typeof(T).GetProperty(reader.GetName(i));
-                            if (property != null && property.CanWrite && !reader.IsDBNull(i))
-                                property.SetValue(row, Convert.ChangeType(reader.GetValue(i),
-                                    Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType));
-                        }
-                        rows.Add(row);
-                    }
+                    var row = new T();
+                    for (var i = 0; i < reader.FieldCount; i++)
+                        typeof(T).GetProperty(reader.GetName(i))?.SetValue(row, reader.IsDBNull(i) ? null : reader.GetValue(i));
+                    rows.Add(row);
                 }
             }
             return rows.AsQueryable();

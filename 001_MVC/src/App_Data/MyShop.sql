@@ -2,14 +2,12 @@
 CREATE TABLE Customer (Id INTEGER PRIMARY KEY, Name nvarchar, Email nvarchar, Password nvarchar, Address nvarchar,
   Country nvarchar, Gender nvarchar, Year integer, Note nvarchar, Type nvarchar);
 CREATE TABLE Categories (Id INTEGER PRIMARY KEY, Name nvarchar);
-CREATE TABLE Sub_Categories (Id INTEGER PRIMARY KEY, Name nvarchar, Cat_Id integer NOT NULL REFERENCES Categories(Id));
-CREATE TABLE Brand (Id INTEGER PRIMARY KEY, Name nvarchar, Sub_Cat_Id integer NOT NULL REFERENCES Sub_Categories(Id));
+CREATE TABLE Sub_Categories (Id INTEGER PRIMARY KEY, Name nvarchar, Cat_Id integer);
+CREATE TABLE Brand (Id INTEGER PRIMARY KEY, Name nvarchar, Sub_Cat_Id integer);
 CREATE TABLE Product (Id INTEGER PRIMARY KEY, Name nvarchar, Description nvarchar, Color_Id integer, Price integer,
-  Size_Id integer, Status nvarchar, Brand_Id integer NOT NULL REFERENCES Brand(Id));
-CREATE TABLE Cart (Id INTEGER PRIMARY KEY, CustId integer NOT NULL REFERENCES Customer(Id),
-  ItemId integer NOT NULL REFERENCES Product(Id), Type nvarchar);
-CREATE TABLE Size (Id INTEGER PRIMARY KEY, Small nvarchar, Medium nvarchar, Large nvarchar, Size_Id integer NOT NULL REFERENCES Product(Id));
-CREATE TABLE Color (Id INTEGER PRIMARY KEY, Red nvarchar, White nvarchar, Black nvarchar, Green nvarchar, Color_Id integer NOT NULL REFERENCES Product(Id));
+  Size_Id integer, Status nvarchar, Brand_Id integer);
+CREATE TABLE Cart (Id INTEGER PRIMARY KEY, CustId integer,
+  ItemId integer, Type nvarchar);
 
 INSERT INTO Customer (Name, Email, Password, Address, Country, Gender, Year, Note, Type) VALUES
   ('Admin', 'admin@shop.test', 'admin', 'Main Street 1', 'Poland', 'Male', 1980, 'shop admin', 'Admin'),
