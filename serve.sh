@@ -1,7 +1,6 @@
 #!/usr/bin/env bash
-# Starts a site of this project under fastcgi-mono-server4 behind nginx, both on 127.0.0.1, and stops
-# both when it ends (Ctrl-C or kill). Usage: bash serve.sh SITE_DIR [HTTP_PORT] [FCGI_PORT]
-# Each SITE_DIR/App_Data/NAME.sql whose NAME.db is absent is first made into that database file.
+# Usage: bash serve.sh SITE_DIR [HTTP_PORT] [FCGI_PORT]. Makes each SITE_DIR/App_Data/NAME.sql into a missing
+# NAME.db, then runs the site under fastcgi-mono-server4 behind nginx on 127.0.0.1 until Ctrl-C or kill.
 set -euo pipefail
 site=$(cd "$1" && pwd)
 http_port=${2:-8080}

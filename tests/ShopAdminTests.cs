@@ -82,24 +82,14 @@ namespace Tests
         }
 
         [Fact]
-        public void CategoryIsAddedOnceEditedAndShowsItsSubCategories()
-        {
-            var name = Http.Unique("Cat");
-            var id = AddCategory(name);
-            Assert.Contains("This category already exists.", browser.Post("/Admin/Category_Adding2", "Name", name));
-
-            browser.Post("/Admin/uCat", "Id", id, "Name", name + "x");
-            AddSubCategory(name + "x", "Kites");
-
-            Has("Cat_Details/" + id, ">Kites</a>");
-        }
-
-        [Fact]
-        public void DeletingACategoryRemovesItsSubCategoriesBrandsAndProducts()
+        public void CategoryIsAddedOnceEditedShowsItsSubCategoriesAndIsDeletedWithThemTheirBrandsAndProducts()
         {
             var names = new[] { "Cat", "Sub", "Brand", "Toy" }.Select(Http.Unique).ToArray();
             var id = AddCategory(names[0]);
+            Assert.Contains("This category already exists.", browser.Post("/Admin/Category_Adding2", "Name", names[0]));
+            browser.Post("/Admin/uCat", "Id", id, "Name", names[0] += "x");
             AddSubCategory(names[0], names[1]);
+            Has("Cat_Details/" + id, ">" + names[1] + "</a>");
             AddBrand(id, names[1], names[2]);
             AddProduct(names[2], names[3]);
             Has("Cat_Delete/" + id, "/Admin/dCat/" + id);

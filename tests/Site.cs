@@ -60,7 +60,6 @@ namespace Tests
         public static string Get(this HttpClient browser, string path) =>
             browser.GetAsync(path).Result.Content.ReadAsStringAsync().Result;
 
-        /// <summary>Posts a form of name, value, name, value...</summary>
         public static string Post(this HttpClient browser, string path, params string[] fields) => browser.PostAsync(path, new FormUrlEncodedContent(
             Enumerable.Range(0, fields.Length / 2).Select(i => new KeyValuePair<string, string>(fields[2 * i], fields[2 * i + 1])))).Result.Content.ReadAsStringAsync().Result;
 

@@ -24,11 +24,9 @@ namespace Tests
             browser.Post(path, Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\"").Cast<Match>()
                 .SelectMany(m => new[] { m.Groups[1].Value, WebUtility.HtmlDecode(m.Groups[2].Value) }).Concat(fields).ToArray());
 
-        string Command(string page, string command, params string[] fields) =>
-            PostBack(Grid, page, new[] { "TelerikRadGrid$command", command }.Concat(fields).ToArray());
-
-        static string[] Values(params string[] values) => new[] { "CompanyName", "Address", "City", "Country" }
-            .SelectMany((field, i) => new[] { "TelerikRadGrid$field$" + field, values[i] }).ToArray();
+        // Presses a grid button, with the given CompanyName, Address, City and Country in the text boxes.
+        string Command(string page, string command, params string[] values) => PostBack(Grid, page, new[] { "TelerikRadGrid$command", command }
+            .Concat(values.SelectMany((value, i) => new[] { "TelerikRadGrid$field$" + new[] { "CompanyName", "Address", "City", "Country" }[i], value })).ToArray());
 
         [Fact]
         public void UpdateButtonSetsTheLabelByAsyncAndByFullPostback()
@@ -70,7 +68,7 @@ namespace Tests
         {
             var page = Command(browser.Get(Grid), "InitInsert");
 
-            page = Command(page, "PerformInsert", Values("Delta Ltd", "Quay 3", "Oslo", "Norway"));
+            page = Command(page, "PerformInsert", "Delta Ltd", "Quay 3", "Oslo", "Norway");
 
             Assert.Matches("</th>\\s*</tr><tr>\\s*<td>[0-9a-f]{8}-[^<]+</td><td>Delta Ltd</td><td>Quay 3</td><td>Oslo</td><td>Norway</td>", page);
         }
@@ -81,7 +79,7 @@ namespace Tests
             var page = Command(browser.Get(Grid), "Edit$BETAS");
             Assert.Contains("<input name=\"TelerikRadGrid$field$City\" value=\"Madrid\" />", page);
 
-            page = Command(page, "Update$BETAS", Values("Beta Group", "New Rd. 1", "Sevilla", "Spain"));
+            page = Command(page, "Update$BETAS", "Beta Group", "New Rd. 1", "Sevilla", "Spain");
 
             Assert.Contains("<td>BETAS</td><td>Beta Group</td><td>New Rd. 1</td><td>Sevilla</td><td>Spain</td>", page);
         }

@@ -3,9 +3,7 @@ using Telerik.OpenAccess;
 
 namespace WebForms
 {
-    /// <summary>
-    /// The OpenAccess context over the Northwind database named by the NorthwindConnection connection string.
-    /// </summary>
+    /// <summary>The OpenAccess context over the Northwind database named by the NorthwindConnection connection string.</summary>
     public partial class NorthwindEntityDiagrams : OpenAccessContext
     {
         public NorthwindEntityDiagrams()

@@ -1,8 +1,6 @@
 namespace WebForms.Demo_4
 {
-    /// <summary>
-    /// The session's editable copy of a Northwind customer: the fields the grid shows and edits.
-    /// </summary>
+    /// <summary>The session's editable copy of a Northwind customer: the fields the grid shows and edits.</summary>
     public class EditableCustomer
     {
         public string CustomerID { get; set; }
