@@ -39,6 +39,7 @@ namespace Tests
         {
             var email = Http.Unique("new") + "@x.test";
 
+            Assert.Equal(8, Regex.Matches(browser.Get("/User/SignUp"), "required=\"required\"").Count);
             Assert.Contains("<h2>Sign in</h2>", SignUp(email));
             Assert.Contains("Customer Already Exists SignUp with Different Email Id....!!!", SignUp(email));
         }
