@@ -48,14 +48,22 @@ namespace Tests
         public void CustomersAreAddedEditedFoundAndDeleted()
         {
             var email = Http.Unique("adm") + "@x.test";
-            var fields = new[] { "Name", "Dora", "Email", email, "Password", "p", "Address", "Lane 1", "Country", "Spain", "Gender", "F", "Year", "1995", "Note", "n", "Type", "Customer" };
+            var password = Http.Unique("pw");
+            // No note: the search still reads the customer.
+            var fields = new[] { "Name", "Dora", "Email", email, "Password", password, "Address", "Lane 1", "Country", "Spain", "Gender", "F", "Year", "1995", "Type", "Customer" };
             browser.Post("/Admin/AddCustomer", fields);
             var id = Id("Customer", "Dora</td><td>" + email, "Update");
-            Has("Update/" + id, "value=\"" + email + "\"");
+            var form = browser.Get("/Admin/Update/" + id);
+            Assert.Contains("value=\"" + email + "\"", form);
+            Assert.DoesNotContain(password, form);
 
+            // The form sends back the stored password unchanged, and the customer still signs in with theirs.
+            fields[5] = Regex.Match(form, "name=\"Password\" [^>]*value=\"([^\"]*)\"").Groups[1].Value;
             fields[7] = "Lane 2";
             browser.Post("/Admin/UpdateC", new[] { "Id", id }.Concat(fields).ToArray());
             Has("Search?name=" + email, "<td>" + email + "</td><td>Lane 2</td>");
+            Lacks("Search?name=" + password, email);
+            Assert.Contains("Signed in as Dora", browser.Post("/User/Validate", "Email", email, "Password", password));
             Has("Delete/" + id, "/Admin/DeleteCustomer/" + id);
             browser.Get("/Admin/DeleteCustomer/" + id);
             Lacks("Display_All", email);
@@ -74,6 +82,8 @@ namespace Tests
 
             Assert.True(System.IO.File.Exists(Site.Root + "/001_MVC/src/images/img_1_2_2_(" + id + ").jpg"));
             Has("SearchP?name=" + name, "<td>" + name + "</td><td>test</td><td>42</td>");
+            browser.Post("/Admin/uPro", "id", id, "name", name, "price", "42");
+            Has("SearchP", "<td>" + name + "</td><td></td><td>42</td>");
             browser.Post("/Admin/uPro", "id", id, "name", name + "x", "description", "edited", "price", "43");
             Has("Product", "<td>" + name + "x</td><td>edited</td><td>43</td>");
             Has("deletePro/" + id, "/Admin/dPro/" + id);

@@ -8,10 +8,12 @@ namespace Tests
     public class ShopTests
     {
         readonly HttpClient browser;
+        readonly ShopSite site;
 
         public ShopTests(ShopSite site)
         {
             browser = site.Browser();
+            this.site = site;
         }
 
         string SignUp(string email) => browser.Post("/User/AddCustomer", "Name", "Tester", "Email", email,
@@ -42,6 +44,12 @@ namespace Tests
             Assert.Equal(8, Regex.Matches(browser.Get("/User/SignUp"), "required=\"required\"").Count);
             Assert.Contains("<h2>Sign in</h2>", SignUp(email));
             Assert.Contains("Customer Already Exists SignUp with Different Email Id....!!!", SignUp(email));
+
+            // The refusal is shown to the visitor who sent the known email, not to another who opens the form first.
+            var sender = site.Browser(followRedirects: false);
+            sender.Post("/User/AddCustomer", "Email", email);
+            Assert.DoesNotContain("Customer Already Exists", site.Browser().Get("/User/SignUp"));
+            Assert.Contains("Customer Already Exists", sender.Get("/User/SignUp"));
         }
 
         [Fact]
@@ -86,6 +94,8 @@ namespace Tests
             var byPrice = browser.Get("/Products/Search?name=999");
             Assert.Contains(">Phone X</a>", byPrice);
             Assert.DoesNotContain(">Trail Shoe</a>", byPrice);
+
+            Assert.Contains(">Phone X</a>", browser.Get("/Products/Search?name="));
         }
 
         [Fact]

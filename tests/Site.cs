@@ -37,8 +37,8 @@ namespace Tests
         }
 
         /// <summary>A browser of its own: its own cookies, so its own session.</summary>
-        public HttpClient Browser() =>
-            new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(url) };
+        public HttpClient Browser(bool followRedirects = true) =>
+            new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = followRedirects }) { BaseAddress = new Uri(url) };
 
         public void Dispose()
         {

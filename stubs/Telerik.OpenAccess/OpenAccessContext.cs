@@ -9,7 +9,7 @@ using Mono.Data.Sqlite;
 
 namespace Telerik.OpenAccess
 {
-    public class OpenAccessContext
+    public class OpenAccessContext : IDisposable
     {
         readonly string connectionString;
 
@@ -34,6 +34,11 @@ namespace Telerik.OpenAccess
                 }
             }
             return rows.AsQueryable();
+        }
+
+        // Nothing to release: each read above opens and closes its own connection.
+        public void Dispose()
+        {
         }
     }
 }

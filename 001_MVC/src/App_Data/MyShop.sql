@@ -9,9 +9,10 @@ CREATE TABLE Product (Id INTEGER PRIMARY KEY, Name nvarchar, Description nvarcha
 CREATE TABLE Cart (Id INTEGER PRIMARY KEY, CustId integer,
   ItemId integer, Type nvarchar);
 
+-- Passwords are stored as salted hashes (System.Web.Helpers.Crypto); these two are 'admin' and 'anna'.
 INSERT INTO Customer (Name, Email, Password, Address, Country, Gender, Year, Note, Type) VALUES
-  ('Admin', 'admin@shop.test', 'admin', 'Main Street 1', 'Poland', 'Male', 1980, 'shop admin', 'Admin'),
-  ('Anna', 'anna@shop.test', 'anna', 'Side Street 2', 'Poland', 'Female', 1990, 'regular customer', 'Customer');
+  ('Admin', 'admin@shop.test', 'ABTusC6oL4Apz00p1abOpauGvfn4mHB4HGbao0huKyNJ4U24Bg08CBBOAWxRM4121w==', 'Main Street 1', 'Poland', 'Male', 1980, 'shop admin', 'Admin'),
+  ('Anna', 'anna@shop.test', 'AA8nfi2BWFATASGSrLVvxc9j3Z8oV6jfKl+Owc6bNExugH+1Q30MPfELVlJBYnFykw==', 'Side Street 2', 'Poland', 'Female', 1990, 'regular customer', 'Customer');
 INSERT INTO Categories (Name) VALUES ('Clothes'), ('Electronics');
 INSERT INTO Sub_Categories (Name, Cat_Id) VALUES ('Shirts', 1), ('Shoes', 1), ('Phones', 2);
 INSERT INTO Brand (Name, Sub_Cat_Id) VALUES ('Polo', 1), ('Runner', 2), ('Nokla', 3);

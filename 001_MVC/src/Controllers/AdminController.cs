@@ -102,6 +102,7 @@ namespace MVC.Controllers
             MyEntities me = new MyEntities();
             Categories name1 = me.Categories.First(x => x.Name == name2);
             List<Sub_Categories> sub_Cat = pr.getSubCat(name1.Id);
+            me.Dispose();
             ViewBag.cat = sub_Cat;
             return View();
         }
@@ -153,6 +154,7 @@ namespace MVC.Controllers
 
                 me.Product.Add(prod);
                 me.SaveChanges();
+                me.Dispose();
                 return View("Product");
            
         }
@@ -180,6 +182,7 @@ namespace MVC.Controllers
             Product customer = me.Product.First(x => x.Id == id);
             me.Product.Remove(customer);
             me.SaveChanges();
+            me.Dispose();
             return RedirectToAction("Product");
         }
 
@@ -201,6 +204,7 @@ namespace MVC.Controllers
 
             me.Entry(customer).State = System.Data.Entity.EntityState.Modified;
             me.SaveChanges();
+            me.Dispose();
             return RedirectToAction("Product");
         }
         public ActionResult deletePro(int id)
@@ -214,7 +218,7 @@ namespace MVC.Controllers
             if (pr.Delete(id) == false)
             {
                 string s = "Value Not Found";
-                return RedirectToAction("Index", s);
+                return RedirectToAction("Index", new { s });
             }
             else
             {

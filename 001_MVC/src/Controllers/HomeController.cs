@@ -52,6 +52,7 @@ namespace MVC.Controllers
                 c.Entry(cp).State = System.Data.Entity.EntityState.Modified;               
             }
             c.SaveChanges();
+            c.Dispose();
             return View("Index");
         }
     }

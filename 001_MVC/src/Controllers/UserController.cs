@@ -10,7 +10,7 @@ namespace MVC.Controllers
     public class UserController : Controller
     {
         IProjectRepository pr = new CustomerPepository();
-        private static bool check;
+        private bool check { get { return TempData["check"] as bool? == true; } set { TempData["check"] = value; } }
         MyEntities ctx = new MyEntities();
         string Error;
 
@@ -67,7 +67,7 @@ namespace MVC.Controllers
             if (check)
             {
                 Error = "Customer Already Exists SignUp with Different Email Id....!!!";
-                UserController.check=false;
+                check=false;
             }
             ViewBag.str = Error;
             return View();

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 
 namespace MVC.Models
 {
@@ -14,6 +16,7 @@ namespace MVC.Models
         #region search
         public List<Product> searchPro(string s)
         {
+            s = s ?? "";
             IEnumerable<Categories> cu = ctx.Categories.ToList();
             List<Product> cust = new List<Product>();
             foreach (Categories cat in cu)
@@ -24,7 +27,7 @@ namespace MVC.Models
                     {
                         foreach (Product p in b.Product)
                         {
-                            if (cat.Name.Contains(s) || b.Name.Contains(s) || sub.Name.Contains(s) || p.Name.Contains(s) || p.Description.Contains(s) || p.Price.ToString().Contains(s))
+                            if (cat.Name.Contains(s) || b.Name.Contains(s) || sub.Name.Contains(s) || p.Name.Contains(s) || (p.Description ?? "").Contains(s) || p.Price.ToString().Contains(s))
                             {
                                 cust.Add(p);
                             }
@@ -37,11 +40,12 @@ namespace MVC.Models
 
         public List<Customer> search(string s)
         {
+            s = s ?? "";
             IEnumerable<Customer> cu = ctx.Customer.ToList();
             List<Customer> cust = new List<Customer>();
             foreach (Customer a in cu)
             {
-                if (a.Address.Contains(s) || a.Name.Contains(s) || a.Country.Contains(s) || a.Note.Contains(s) || a.Email.Contains(s) || a.Id.ToString().Contains(s) || a.Year.ToString().Contains(s) || a.Password.Contains(s))
+                if ((a.Address ?? "").Contains(s) || a.Name.Contains(s) || a.Country.Contains(s) || (a.Note ?? "").Contains(s) || a.Email.Contains(s) || a.Id.ToString().Contains(s) || a.Year.ToString().Contains(s))
                 {
                     cust.Add(a);
                 }
@@ -63,7 +67,7 @@ namespace MVC.Models
             Customer cust = null;
             try
             {
-                cust = ctx.Customer.First(x => x.Email == c.Email && x.Password == c.Password);
+                cust = ctx.Customer.Where(x => x.Email == c.Email).AsEnumerable().First(x => Crypto.VerifyHashedPassword(x.Password, c.Password));
                 System.Web.HttpContext.Current.Session["Id"] = cust.Id;
             }
             catch (Exception)
@@ -89,6 +93,7 @@ namespace MVC.Models
                 }
             }
 
+            c.Password = Crypto.HashPassword(c.Password);
             ctx.Customer.Add(c);
             ctx.SaveChanges();
             return false;
@@ -102,6 +107,7 @@ namespace MVC.Models
         }
         public bool updateC(Customer emp)
         {
+            if (emp.Password != ctx.Customer.AsNoTracking().First(x => x.Id == emp.Id).Password) emp.Password = Crypto.HashPassword(emp.Password);
             ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
@@ -135,7 +141,7 @@ namespace MVC.Models
         public void DeleteCat(int id)
         {
             Categories cat = ctx.Categories.First(x => x.Id == id);
-            IEnumerable<Sub_Categories> sub = ctx.Sub_Categories.Where(x => x.Cat_Id == cat.Id).Select(x => x);
+            IEnumerable<Sub_Categories> sub = ctx.Sub_Categories.Where(x => x.Cat_Id == cat.Id).Select(x => x).ToList();
             if (sub != null)
             {
                 foreach (Sub_Categories c in sub)
@@ -271,7 +277,7 @@ namespace MVC.Models
         public bool AddBrand(int s1, string s2, string s3)
         {
             Categories cs = ctx.Categories.First(x => x.Id == s1);
-            Brand b = new Brand();
+            Brand b = new Brand { Sub_Cat_Id = cs.Sub_Categories.First(x => x.Name == s2).Id };
 
             foreach (Sub_Categories cat in cs.Sub_Categories)
             {

@@ -2,8 +2,10 @@ using MVC.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Entity;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 
 namespace MVC.Models
 {
@@ -13,12 +15,13 @@ namespace MVC.Models
         public bool check { get; set; }        
         public List<Customer> search(string s)
         {            
+            s = s ?? "";
             List<Customer> c = ctx.Customer.ToList();
             var customers = new List<Customer>();
             foreach(var customer in c)
             {
-                if (customer.Address.Contains(s) || customer.Name.Contains(s) || customer.Country.Contains(s) || customer.Note.Contains(s) || customer.Email.Contains(s) || 
-                    customer.Id.ToString().Contains(s) || customer.Year.ToString().Contains(s) || customer.Password.Contains(s))
+                if ((customer.Address ?? "").Contains(s) || customer.Name.Contains(s) || customer.Country.Contains(s) || (customer.Note ?? "").Contains(s) || customer.Email.Contains(s) || 
+                    customer.Id.ToString().Contains(s) || customer.Year.ToString().Contains(s))
                 {
                     customers.Add(customer);
                 }                
@@ -28,6 +31,7 @@ namespace MVC.Models
 
         public List<Product> searchPro(string s)
         {
+            s = s ?? "";
             List<Categories> c = ctx.Categories.ToList();
             List<Product> products = new List<Product>();
             foreach (var cat in c)
@@ -38,7 +42,7 @@ namespace MVC.Models
                     {
                         foreach (var pro in brt.Product)
                         {
-                            if (cat.Name.Contains(s) || brt.Name.Contains(s) || sub.Name.Contains(s) || pro.Name.Contains(s) || pro.Description.Contains(s) || pro.Price.ToString().Contains(s) )
+                            if (cat.Name.Contains(s) || brt.Name.Contains(s) || sub.Name.Contains(s) || pro.Name.Contains(s) || (pro.Description ?? "").Contains(s) || pro.Price.ToString().Contains(s) )
                             {
                                 products.Add(pro);
                             }
@@ -86,7 +90,7 @@ namespace MVC.Models
             Customer admin = null;
             try
             {
-                admin = ctx.Customer.First(x => x.Email == c.Email && x.Password == c.Password);
+                admin = ctx.Customer.Where(x => x.Email == c.Email).AsEnumerable().First(x => Crypto.VerifyHashedPassword(x.Password, c.Password));
                 HttpContext.Current.Session["Id"] = admin.Id;
             }
             catch (Exception)
@@ -112,6 +116,7 @@ namespace MVC.Models
                 if (c.Email == customer.Email)
                     return true;
             }
+            c.Password = Crypto.HashPassword(c.Password);
             ctx.Customer.Add(c);
             ctx.SaveChanges();
             return false;
@@ -119,6 +124,7 @@ namespace MVC.Models
 
         public bool updateC(Customer emp)
         {
+            if (emp.Password != ctx.Customer.AsNoTracking().First(x => x.Id == emp.Id).Password) emp.Password = Crypto.HashPassword(emp.Password);
             ctx.Entry<Customer>(emp).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;         
@@ -261,7 +267,7 @@ namespace MVC.Models
         public bool AddBrand(int s1, string s2, string s3)
         {
             var proCategory = ctx.Categories.First(x => x.Id == s1);
-            int sub_id = proCategory.Id;
+            int sub_id = proCategory.Sub_Categories.First(x => x.Name == s2).Id;
             foreach (var sub in proCategory.Sub_Categories)
             {
                 if (s2 == sub.Name)

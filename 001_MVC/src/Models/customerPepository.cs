@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Entity;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 using System.Security;
 using System.Web.Security;
@@ -55,6 +57,7 @@ namespace MVC.Models
         //search product
         public List<Product> searchPro(string s)
         {
+            s = s ?? "";
             IEnumerable<Categories> c = ctx.Categories.ToList();
 
             List<Product> s1 = new List<Product>();
@@ -67,7 +70,7 @@ namespace MVC.Models
                     {
                         foreach (Product p in b.Product)
                         {
-                            if (cat.Name.Contains(s) || b.Name.Contains(s) || s2.Name.Contains(s) || p.Name.Contains(s) || p.Description.Contains(s) || p.Price.ToString().Contains(s))
+                            if (cat.Name.Contains(s) || b.Name.Contains(s) || s2.Name.Contains(s) || p.Name.Contains(s) || (p.Description ?? "").Contains(s) || p.Price.ToString().Contains(s))
                             {
                                 s1.Add(p);
                             }
@@ -99,7 +102,7 @@ namespace MVC.Models
         //update category
         public bool updateCat(Categories emp)
         {
-            IEnumerable<Categories> cat = ctx.Categories.ToList();
+            IEnumerable<Categories> cat = ctx.Categories.AsNoTracking().ToList();
             foreach (Categories c in cat)
             {
                 if (emp.Name == c.Name)
@@ -164,7 +167,7 @@ namespace MVC.Models
         //update sub category
         public bool updateSubCat(Sub_Categories emp)
         {
-            IEnumerable<Sub_Categories> cat = ctx.Sub_Categories.ToList();
+            IEnumerable<Sub_Categories> cat = ctx.Sub_Categories.AsNoTracking().ToList();
             foreach (Sub_Categories c in cat)
             {
                 if (emp.Name == c.Name && emp.Cat_Id == c.Cat_Id)
@@ -218,7 +221,7 @@ namespace MVC.Models
         //update brand
         public bool updateBrand(Brand cat)
         {
-            List<Brand> brandl = ctx.Brand.ToList();
+            List<Brand> brandl = ctx.Brand.AsNoTracking().ToList();
             foreach (Brand c in brandl)
             {
                 if (cat.Sub_Cat_Id == c.Sub_Cat_Id && cat.Name == c.Name)
@@ -244,7 +247,7 @@ namespace MVC.Models
         public bool AddBrand(int s1, string s2, string s3)
         {
             Categories c = ctx.Categories.First(x => x.Id == s1);
-            int id = c.Id;
+            int id = c.Sub_Categories.First(x => x.Name == s2).Id;
             foreach (Sub_Categories s in c.Sub_Categories)
             {
                 if (s2 == s.Name)
@@ -288,6 +291,7 @@ namespace MVC.Models
                     return true;
                 }
             }
+            c.Password = Crypto.HashPassword(c.Password);
             ctx.Customer.Add(c);
             ctx.SaveChanges();
             return false;
@@ -297,7 +301,7 @@ namespace MVC.Models
         public int validateCustomer(Customer c)
         {
             Customer s = null;
-            try { s = ctx.Customer.First(x => (x.Email == c.Email && x.Password == c.Password)); HttpContext.Current.Session["Id"] = s.Id; }
+            try { s = ctx.Customer.Where(x => x.Email == c.Email).AsEnumerable().First(x => Crypto.VerifyHashedPassword(x.Password, c.Password)); HttpContext.Current.Session["Id"] = s.Id; }
             catch (Exception)
             {
                 HttpContext.Current.Session["Id"] = null;
@@ -311,10 +315,10 @@ namespace MVC.Models
 
         }
 
-        //gets products by id
+        //gets products by brand id
         public List<Product> getProduct(int id)
         {
-            IQueryable<Product> cr = ctx.Product.Where(x => x.Id == id);
+            IQueryable<Product> cr = ctx.Product.Where(x => x.Brand_Id == id);
             IEnumerable<Product> c = cr.Select(x => x);
             return c.ToList();
         }
@@ -322,15 +326,16 @@ namespace MVC.Models
         //update customer
         public bool updateC(Customer emp)
         {
-            IEnumerable<Customer> cat = ctx.Customer.ToList();
+            IEnumerable<Customer> cat = ctx.Customer.AsNoTracking().ToList();
             foreach (Customer c in cat)
             {
-                if (emp.Email == c.Email && emp.Id == c.Id)
+                if (emp.Email == c.Email && emp.Id != c.Id)
                 {
                     return true;
                 }
 
             }
+            if (emp.Password != ctx.Customer.AsNoTracking().First(x => x.Id == emp.Id).Password) emp.Password = Crypto.HashPassword(emp.Password);
             ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;

@@ -14,7 +14,8 @@ namespace WebForms.Demo_4
             {
                 // Filled once per session; edits change only this in-memory copy, never the
                 // database, and end with the session.
-                HttpContext.Current.Session["Customers"] = customers = new NorthwindEntityDiagrams()
+                using (var context = new NorthwindEntityDiagrams())
+                    HttpContext.Current.Session["Customers"] = customers = context
                     .Customers
                     .Select(customer => new EditableCustomer()
                     {

@@ -23,14 +23,17 @@ namespace WebForms.Demo_4
 
         /// <summary>
         /// The key comes from the grid's data keys, so "CustomerID" must be listed there;
-        /// UpdateValues writes the edited fields into the customer that SelectOne returned.
+        /// UpdateValues writes the edited fields into the customer that SelectOne returned, if it is still in the list.
         /// </summary>
         protected void TelerikRadGrid_UpdateCommand(object sender, Telerik.Web.UI.GridCommandEventArgs e)
         {
             var item = e.Item as Telerik.Web.UI.GridEditableItem;
             var customerID = item.GetDataKeyValue("CustomerID").ToString();
             var customer = SessionCustomerRepository.SelectOne(c => c.CustomerID == customerID);
-            item.UpdateValues(customer);
+            if (customer != null)
+            {
+                item.UpdateValues(customer);
+            }
         }
 
         /// <summary>
