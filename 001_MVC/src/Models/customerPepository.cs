@@ -335,7 +335,7 @@ namespace MVC.Models
                 }
 
             }
-            if (emp.Password != ctx.Customer.AsNoTracking().First(x => x.Id == emp.Id).Password) emp.Password = Crypto.HashPassword(emp.Password);
+            if (emp.Password != cat.First(x => x.Id == emp.Id).Password) emp.Password = Crypto.HashPassword(emp.Password);
             ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
