@@ -9,7 +9,7 @@ namespace MVC.Controllers
 {
     public class UserController : Controller
     {
-        IProjectRepository pr = new CustomerPepository();
+        IProjectRepository pr = new CustomerRepository();
         private bool check { get { return TempData["check"] as bool? == true; } set { TempData["check"] = value; } }
         MyEntities ctx = new MyEntities();
         string Error;

@@ -12,7 +12,7 @@ using System.Web.Security;
 
 namespace MVC.Models
 {
-    public class CustomerPepository : IProjectRepository
+    public class CustomerRepository : IProjectRepository
     {
         private MyEntities ctx = new MyEntities();
 
