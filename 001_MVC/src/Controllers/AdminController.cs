@@ -20,14 +20,12 @@ namespace MVC.Controllers
         public ActionResult Brand_Addd()
         {
             int val = int.Parse(Request["cat"]);
-            MyEntities me = new MyEntities();
           List<Sub_Categories> sub_Cat = pr.getSubCat(val);
             return View(sub_Cat);
         }
         public ActionResult Category()
         {
             int val = int.Parse(Request["cat"]);
-            MyEntities me = new MyEntities();
             List<Sub_Categories> sub_Cat = pr.getSubCat(val);
             ViewBag.cat = sub_Cat;
             return View("car");
@@ -98,15 +96,15 @@ namespace MVC.Controllers
         }
         public ActionResult SubCatBrand(int id)
         {
-            String name2 = Request["cat"];
+            String categoryName = Request["cat"];
             MyEntities me = new MyEntities();
-            Categories name1 = me.Categories.First(x => x.Name == name2);
-            List<Sub_Categories> sub_Cat = pr.getSubCat(name1.Id);
+            Categories category = me.Categories.First(x => x.Name == categoryName);
+            List<Sub_Categories> sub_Cat = pr.getSubCat(category.Id);
             me.Dispose();
             ViewBag.cat = sub_Cat;
             return View();
         }
-        [HttpPostAttribute]
+        [HttpPost]
         public ActionResult AddedProduct()
         {
             MyEntities me = new MyEntities();
@@ -179,8 +177,8 @@ namespace MVC.Controllers
         public ActionResult dPro(int id)
         {
             MyEntities me = new MyEntities();
-            Product customer = me.Product.First(x => x.Id == id);
-            me.Product.Remove(customer);
+            Product product = me.Product.First(x => x.Id == id);
+            me.Product.Remove(product);
             me.SaveChanges();
             me.Dispose();
             return RedirectToAction("Product");
@@ -189,20 +187,20 @@ namespace MVC.Controllers
         public ActionResult updatePro(int id)
         {
             MyEntities me = new MyEntities();
-            Product customer = me.Product.First(x => x.Id == id);
-            return View(customer);
+            Product product = me.Product.First(x => x.Id == id);
+            return View(product);
         }
 
         public ActionResult uPro()
         {
             MyEntities me = new MyEntities();
             int id = int.Parse(Request["id"]);
-            Product customer = me.Product.First(x => x.Id == id);
-            customer.Name = Request["name"];
-            customer.Description = Request["description"];
-            customer.Price = int.Parse(Request["price"]);
+            Product product = me.Product.First(x => x.Id == id);
+            product.Name = Request["name"];
+            product.Description = Request["description"];
+            product.Price = int.Parse(Request["price"]);
 
-            me.Entry(customer).State = System.Data.Entity.EntityState.Modified;
+            me.Entry(product).State = System.Data.Entity.EntityState.Modified;
             me.SaveChanges();
             me.Dispose();
             return RedirectToAction("Product");
@@ -210,8 +208,8 @@ namespace MVC.Controllers
         public ActionResult deletePro(int id)
         {
             MyEntities me = new MyEntities();
-            Product customer = me.Product.First(x => x.Id == id);
-            return View(customer);
+            Product product = me.Product.First(x => x.Id == id);
+            return View(product);
         }
         public ActionResult DeleteCustomer(int id)
         {
@@ -369,8 +367,8 @@ namespace MVC.Controllers
         }
         public ActionResult B_Delete(int id)
         {
-            List<Brand> cat2 = pr.getBrand();
-            foreach (var item in cat2)
+            List<Brand> brands = pr.getBrand();
+            foreach (var item in brands)
             {
                 if (item.Id == id)
                 {

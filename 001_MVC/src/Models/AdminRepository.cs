@@ -17,9 +17,9 @@ namespace MVC.Models
         public List<Product> searchPro(string s)
         {
             s = s ?? "";
-            IEnumerable<Categories> cu = ctx.Categories.ToList();
-            List<Product> cust = new List<Product>();
-            foreach (Categories cat in cu)
+            IEnumerable<Categories> categories = ctx.Categories.ToList();
+            List<Product> products = new List<Product>();
+            foreach (Categories cat in categories)
             {
                 foreach (Sub_Categories sub in cat.Sub_Categories)
                 {
@@ -29,13 +29,13 @@ namespace MVC.Models
                         {
                             if (cat.Name.Contains(s) || b.Name.Contains(s) || sub.Name.Contains(s) || p.Name.Contains(s) || (p.Description ?? "").Contains(s) || p.Price.ToString().Contains(s))
                             {
-                                cust.Add(p);
+                                products.Add(p);
                             }
                         }
                     }
                 }
             }
-            return cust;
+            return products;
         }
 
         public List<Customer> search(string s)
@@ -56,8 +56,8 @@ namespace MVC.Models
 
         public bool Delete(int id)
         {
-            Customer emp = ctx.Customer.First(x => x.Id == id);
-            ctx.Customer.Remove(emp);
+            Customer customer = ctx.Customer.First(x => x.Id == id);
+            ctx.Customer.Remove(customer);
             ctx.SaveChanges();
             return true;
         }
@@ -102,29 +102,27 @@ namespace MVC.Models
 
         public Product getProductDetail(int id)
         {
-            Product p = ctx.Product.First(x=> x.Id== id);
-            return p;
+            return ctx.Product.First(x=> x.Id== id);
         }
-        public bool updateC(Customer emp)
+        public bool updateC(Customer customer)
         {
-            if (emp.Password != ctx.Customer.AsNoTracking().First(x => x.Id == emp.Id).Password) emp.Password = Crypto.HashPassword(emp.Password);
-            ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
+            if (customer.Password != ctx.Customer.AsNoTracking().First(x => x.Id == customer.Id).Password) customer.Password = Crypto.HashPassword(customer.Password);
+            ctx.Entry(customer).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
 
         public Customer getCust(int id)
         {
-            Customer emp = ctx.Customer.First(x => x.Id == id);
-            return emp;
+            return ctx.Customer.First(x => x.Id == id);
         }
 
         #endregion
 
         #region CATEGORY
-        public bool updateCat(Categories emp)
+        public bool updateCat(Categories category)
         {
-            ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
+            ctx.Entry(category).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
@@ -135,13 +133,13 @@ namespace MVC.Models
             if (product == null)
                 return;
             ctx.Product.Remove(product);
-            ctx.SaveChanges(); ;
+            ctx.SaveChanges();
         }
 
         public void DeleteCat(int id)
         {
             Categories cat = ctx.Categories.First(x => x.Id == id);
-            IEnumerable<Sub_Categories> sub = ctx.Sub_Categories.Where(x => x.Cat_Id == cat.Id).Select(x => x).ToList();
+            IEnumerable<Sub_Categories> sub = ctx.Sub_Categories.Where(x => x.Cat_Id == cat.Id).ToList();
             if (sub != null)
             {
                 foreach (Sub_Categories c in sub)
@@ -157,8 +155,7 @@ namespace MVC.Models
 
         public Categories getCat(int id)
         {
-            Categories emp = ctx.Categories.First(x => x.Id == id);
-            return emp;
+            return ctx.Categories.First(x => x.Id == id);
         }
 
         public bool AddCat(Categories cat)
@@ -180,13 +177,12 @@ namespace MVC.Models
         #region SUBCATEGORY
         public List<Sub_Categories> getSubCat(int id)
         {
-            IEnumerable<Sub_Categories> sub = ctx.Sub_Categories.Where(x => x.Cat_Id == id).Select(x => x);
-            return sub.ToList();
+            return ctx.Sub_Categories.Where(x => x.Cat_Id == id).ToList();
         }
 
-        public bool updateSubCat(Sub_Categories emp)
+        public bool updateSubCat(Sub_Categories subCategory)
         {
-            ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
+            ctx.Entry(subCategory).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
@@ -205,23 +201,23 @@ namespace MVC.Models
 
         }
 
-        public bool AddSubCat(string s1, string s2)
+        public bool AddSubCat(string categoryName, string subCategoryName)
         {
-            Categories cs = ctx.Categories.First(x => x.Name == s1);
-            int tempId = cs.Id;
+            Categories category = ctx.Categories.First(x => x.Name == categoryName);
+            int categoryId = category.Id;
 
-            foreach (Sub_Categories cat in cs.Sub_Categories)
+            foreach (Sub_Categories sub in category.Sub_Categories)
             {
-                if (s2 == cat.Name)
+                if (subCategoryName == sub.Name)
                 {
                     return true;
                 }
             }
 
-            Sub_Categories s = new Sub_Categories();
-            s.Name = s2;
-            s.Cat_Id = tempId;
-            ctx.Sub_Categories.Add(s);
+            Sub_Categories subCategory = new Sub_Categories();
+            subCategory.Name = subCategoryName;
+            subCategory.Cat_Id = categoryId;
+            ctx.Sub_Categories.Add(subCategory);
             ctx.SaveChanges();
             return false;
         }
@@ -230,12 +226,11 @@ namespace MVC.Models
         #region BRANDS
         public List<Brand> getBrand()
         {
-            IEnumerable<Brand> brands = ctx.Brand.Select(x => x);
-            return brands.ToList();
+            return ctx.Brand.ToList();
         }
-        public bool updateBrand(Brand cat)
+        public bool updateBrand(Brand brand)
         {
-            ctx.Entry(cat).State = System.Data.Entity.EntityState.Modified;
+            ctx.Entry(brand).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
@@ -252,14 +247,14 @@ namespace MVC.Models
 
         }
 
-        public List<Brand> proBrand(int s1, string s2)
+        public List<Brand> proBrand(int categoryId, string subCategoryName)
         {
-            Categories cs = ctx.Categories.First(x => x.Id == s1);            
-            foreach (Sub_Categories cat in cs.Sub_Categories)
+            Categories category = ctx.Categories.First(x => x.Id == categoryId);            
+            foreach (Sub_Categories sub in category.Sub_Categories)
             {
-                if (s2 == cat.Name)
+                if (subCategoryName == sub.Name)
                 {
-                    return cat.Brand.ToList();
+                    return sub.Brand.ToList();
                 }
             }
             return null;
@@ -269,24 +264,23 @@ namespace MVC.Models
 
         public List<Brand> getBrand2(int id)
         {
-            IEnumerable<Brand> b = ctx.Brand.Where(x => x.Sub_Cat_Id == id).Select(x => x);
-            return b.ToList();
+            return ctx.Brand.Where(x => x.Sub_Cat_Id == id).ToList();
         }
 
 
-        public bool AddBrand(int s1, string s2, string s3)
+        public bool AddBrand(int categoryId, string subCategoryName, string brandName)
         {
-            Categories cs = ctx.Categories.First(x => x.Id == s1);
-            Brand b = new Brand { Sub_Cat_Id = cs.Sub_Categories.First(x => x.Name == s2).Id };
+            Categories category = ctx.Categories.First(x => x.Id == categoryId);
+            Brand b = new Brand { Sub_Cat_Id = category.Sub_Categories.First(x => x.Name == subCategoryName).Id };
 
-            foreach (Sub_Categories cat in cs.Sub_Categories)
+            foreach (Sub_Categories sub in category.Sub_Categories)
             {
-                if (s2 == cat.Name)
+                if (subCategoryName == sub.Name)
                 {
-                    b.Sub_Cat_Id = cat.Id;
-                    foreach (Brand br in cat.Brand)
+                    b.Sub_Cat_Id = sub.Id;
+                    foreach (Brand br in sub.Brand)
                     {
-                        if (s3 == br.Name)
+                        if (brandName == br.Name)
                         {
                             return true;
                         }
@@ -294,7 +288,7 @@ namespace MVC.Models
                 }
             }
 
-            b.Name = s3;
+            b.Name = brandName;
 
             ctx.Brand.Add(b);
             ctx.SaveChanges();
@@ -306,8 +300,7 @@ namespace MVC.Models
 
         public List<Product> getProduct(int id)
         {
-            IEnumerable<Product> p = ctx.Product.Where(x => x.Brand_Id == id).Select(x => x);
-            return p.ToList();
+            return ctx.Product.Where(x => x.Brand_Id == id).ToList();
         }
 
 

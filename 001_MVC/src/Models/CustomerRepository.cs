@@ -19,8 +19,8 @@ namespace MVC.Models
         //delete customer
         public bool Delete(int id)
         {
-            Customer c = ctx.Customer.First(x => x.Id == id);
-            ctx.Customer.Remove(c);
+            Customer customer = ctx.Customer.First(x => x.Id == id);
+            ctx.Customer.Remove(customer);
             ctx.SaveChanges();
             return true;
 
@@ -28,17 +28,16 @@ namespace MVC.Models
 
         public Product getProductDetail(int id)
         {
-            Product c = ctx.Product.First(x => x.Id == id);
-            return c;
+            return ctx.Product.First(x => x.Id == id);
 
         }
         //brands of a sub category, found by category id and sub category name
-        public List<Brand> proBrand(int s1, string s2)
+        public List<Brand> proBrand(int categoryId, string subCategoryName)
         {
-            Categories c = ctx.Categories.First(x => x.Id == s1);
+            Categories c = ctx.Categories.First(x => x.Id == categoryId);
             foreach (Sub_Categories s in c.Sub_Categories)
             {
-                if (s2 == s.Name)
+                if (subCategoryName == s.Name)
                 {
                     return s.Brand.ToList();
                 }
@@ -49,9 +48,7 @@ namespace MVC.Models
         public List<Brand> getBrand2(int id)
         {
 
-            IQueryable<Brand> cr = ctx.Brand.Where(x => x.Sub_Cat_Id == id);
-            IEnumerable<Brand> c = cr.Select(x => x);
-            return c.ToList();
+            return ctx.Brand.Where(x => x.Sub_Cat_Id == id).ToList();
         }
 
         //search product
@@ -60,19 +57,19 @@ namespace MVC.Models
             s = s ?? "";
             IEnumerable<Categories> c = ctx.Categories.ToList();
 
-            List<Product> s1 = new List<Product>();
+            List<Product> products = new List<Product>();
 
             foreach (Categories cat in c)
             {
-                foreach (Sub_Categories s2 in cat.Sub_Categories)
+                foreach (Sub_Categories sub in cat.Sub_Categories)
                 {
-                    foreach (Brand b in s2.Brand)
+                    foreach (Brand b in sub.Brand)
                     {
                         foreach (Product p in b.Product)
                         {
-                            if (cat.Name.Contains(s) || b.Name.Contains(s) || s2.Name.Contains(s) || p.Name.Contains(s) || (p.Description ?? "").Contains(s) || p.Price.ToString().Contains(s))
+                            if (cat.Name.Contains(s) || b.Name.Contains(s) || sub.Name.Contains(s) || p.Name.Contains(s) || (p.Description ?? "").Contains(s) || p.Price.ToString().Contains(s))
                             {
-                                s1.Add(p);
+                                products.Add(p);
                             }
                         }
 
@@ -81,7 +78,7 @@ namespace MVC.Models
             }
 
 
-            return s1;
+            return products;
         }
         //add to cart
         public bool cart(string type, int itemId, int CustId)
@@ -100,18 +97,18 @@ namespace MVC.Models
 
 
         //update category
-        public bool updateCat(Categories emp)
+        public bool updateCat(Categories category)
         {
-            IEnumerable<Categories> cat = ctx.Categories.AsNoTracking().ToList();
-            foreach (Categories c in cat)
+            IEnumerable<Categories> categories = ctx.Categories.AsNoTracking().ToList();
+            foreach (Categories c in categories)
             {
-                if (emp.Name == c.Name)
+                if (category.Name == c.Name)
                 {
                     return true;
                 }
             }
 
-            ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
+            ctx.Entry(category).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
@@ -129,16 +126,14 @@ namespace MVC.Models
         public Categories getCat(int id)
         {
 
-            Categories c = ctx.Categories.First(x => x.Id == id);
-            return c;
+            return ctx.Categories.First(x => x.Id == id);
         }
 
         //add category
         public bool AddCat(Categories cat)
         {
-            List<Categories> Catl = ctx.Categories.ToList();
-            //takes list of categories
-            foreach (Categories c in Catl)
+            List<Categories> categories = ctx.Categories.ToList();
+            foreach (Categories c in categories)
             {
                 if (cat.Name == c.Name)
                 {
@@ -156,27 +151,26 @@ namespace MVC.Models
         public List<Sub_Categories> getSubCat(int id)
         {
 
-            IQueryable<Sub_Categories> cr =
+            IQueryable<Sub_Categories> subCategories =
                 from c in ctx.Sub_Categories
                 where c.Id == id
                 select c;
-            IEnumerable<Sub_Categories> cs = cr.Select(x => x);
-            return cs.ToList();
+            return subCategories.ToList();
         }
 
         //update sub category
-        public bool updateSubCat(Sub_Categories emp)
+        public bool updateSubCat(Sub_Categories subCategory)
         {
-            IEnumerable<Sub_Categories> cat = ctx.Sub_Categories.AsNoTracking().ToList();
-            foreach (Sub_Categories c in cat)
+            IEnumerable<Sub_Categories> subCategories = ctx.Sub_Categories.AsNoTracking().ToList();
+            foreach (Sub_Categories c in subCategories)
             {
-                if (emp.Name == c.Name && emp.Cat_Id == c.Cat_Id)
+                if (subCategory.Name == c.Name && subCategory.Cat_Id == c.Cat_Id)
                 {
                     return true;
                 }
 
             }
-            ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
+            ctx.Entry(subCategory).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
@@ -191,20 +185,20 @@ namespace MVC.Models
         }
 
         //add sub category
-        public bool AddSubCat(string s1, string s2)
+        public bool AddSubCat(string categoryName, string subCategoryName)
         {
-            Categories c = ctx.Categories.First(x => x.Name == s1);
+            Categories c = ctx.Categories.First(x => x.Name == categoryName);
             int id = c.Id;
             foreach (Sub_Categories s in c.Sub_Categories)
             {
-                if (s2 == s.Name)
+                if (subCategoryName == s.Name)
                 {
                     return true;
                 }
             }
 
             Sub_Categories scat = new Sub_Categories();
-            scat.Name = s2;
+            scat.Name = subCategoryName;
             scat.Cat_Id = id;
             ctx.Sub_Categories.Add(scat);
             ctx.SaveChanges();
@@ -214,22 +208,21 @@ namespace MVC.Models
         //get brand list
         public List<Brand> getBrand()
         {
-            IEnumerable<Brand> cat = ctx.Brand.Select(x => x);
-            return cat.ToList();
+            return ctx.Brand.ToList();
         }
 
         //update brand
-        public bool updateBrand(Brand cat)
+        public bool updateBrand(Brand brand)
         {
-            List<Brand> brandl = ctx.Brand.AsNoTracking().ToList();
-            foreach (Brand c in brandl)
+            List<Brand> brands = ctx.Brand.AsNoTracking().ToList();
+            foreach (Brand c in brands)
             {
-                if (cat.Sub_Cat_Id == c.Sub_Cat_Id && cat.Name == c.Name)
+                if (brand.Sub_Cat_Id == c.Sub_Cat_Id && brand.Name == c.Name)
                 {
                     return true;
                 }
             }
-            ctx.Entry(cat).State = System.Data.Entity.EntityState.Modified;
+            ctx.Entry(brand).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
@@ -237,25 +230,25 @@ namespace MVC.Models
         //delete brand
         public void DeleteBrand(int id)
         {
-            Brand cat = ctx.Brand.First(x => x.Id == id);
-            ctx.Brand.Remove(cat);
+            Brand brand = ctx.Brand.First(x => x.Id == id);
+            ctx.Brand.Remove(brand);
             ctx.SaveChanges();
 
         }
 
         //add brand
-        public bool AddBrand(int s1, string s2, string s3)
+        public bool AddBrand(int categoryId, string subCategoryName, string brandName)
         {
-            Categories c = ctx.Categories.First(x => x.Id == s1);
-            int id = c.Sub_Categories.First(x => x.Name == s2).Id;
+            Categories c = ctx.Categories.First(x => x.Id == categoryId);
+            int id = c.Sub_Categories.First(x => x.Name == subCategoryName).Id;
             foreach (Sub_Categories s in c.Sub_Categories)
             {
-                if (s2 == s.Name)
+                if (subCategoryName == s.Name)
                 {
                     id = s.Id;
                     foreach (Brand b in s.Brand)
                     {
-                        if (s3 == b.Name)
+                        if (brandName == b.Name)
                         {
                             return true;
                         }
@@ -263,10 +256,10 @@ namespace MVC.Models
                 }
             }
 
-            Brand cat = new Brand();
-            cat.Name = s3;
-            cat.Sub_Cat_Id = id;
-            ctx.Brand.Add(cat);
+            Brand brand = new Brand();
+            brand.Name = brandName;
+            brand.Sub_Cat_Id = id;
+            ctx.Brand.Add(brand);
             ctx.SaveChanges();
             return false;
         }
@@ -276,15 +269,14 @@ namespace MVC.Models
         public Customer getCust(int id)
         {
 
-            Customer c = ctx.Customer.First(x => x.Id == id);
-            return c;
+            return ctx.Customer.First(x => x.Id == id);
         }
 
         //save customer if does not exist
         public bool saveCustomer(Customer c)
         {
-            List<Customer> cName = ctx.Customer.ToList();
-            foreach (Customer cus in cName)
+            List<Customer> customers = ctx.Customer.ToList();
+            foreach (Customer cus in customers)
             {
                 if (c.Email == cus.Email)
                 {
@@ -318,25 +310,23 @@ namespace MVC.Models
         //gets products by brand id
         public List<Product> getProduct(int id)
         {
-            IQueryable<Product> cr = ctx.Product.Where(x => x.Brand_Id == id);
-            IEnumerable<Product> c = cr.Select(x => x);
-            return c.ToList();
+            return ctx.Product.Where(x => x.Brand_Id == id).ToList();
         }
 
         //update customer
-        public bool updateC(Customer emp)
+        public bool updateC(Customer customer)
         {
-            IEnumerable<Customer> cat = ctx.Customer.AsNoTracking().ToList();
-            foreach (Customer c in cat)
+            IEnumerable<Customer> customers = ctx.Customer.AsNoTracking().ToList();
+            foreach (Customer c in customers)
             {
-                if (emp.Email == c.Email && emp.Id != c.Id)
+                if (customer.Email == c.Email && customer.Id != c.Id)
                 {
                     return true;
                 }
 
             }
-            if (emp.Password != cat.First(x => x.Id == emp.Id).Password) emp.Password = Crypto.HashPassword(emp.Password);
-            ctx.Entry(emp).State = System.Data.Entity.EntityState.Modified;
+            if (customer.Password != customers.First(x => x.Id == customer.Id).Password) customer.Password = Crypto.HashPassword(customer.Password);
+            ctx.Entry(customer).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }

@@ -1,4 +1,3 @@
-using MVC.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,7 +8,7 @@ using System.Web.Helpers;
 
 namespace MVC.Models
 {
-    public class ProductRepository : MVC.Models.IProjectRepository
+    public class ProductRepository : IProjectRepository
     {
         private MyEntities ctx = new MyEntities();
         public bool check { get; set; }        
@@ -38,13 +37,13 @@ namespace MVC.Models
             {
                 foreach (var sub in cat.Sub_Categories)
                 {
-                    foreach (var brt in sub.Brand)
+                    foreach (var brand in sub.Brand)
                     {
-                        foreach (var pro in brt.Product)
+                        foreach (var product in brand.Product)
                         {
-                            if (cat.Name.Contains(s) || brt.Name.Contains(s) || sub.Name.Contains(s) || pro.Name.Contains(s) || (pro.Description ?? "").Contains(s) || pro.Price.ToString().Contains(s) )
+                            if (cat.Name.Contains(s) || brand.Name.Contains(s) || sub.Name.Contains(s) || product.Name.Contains(s) || (product.Description ?? "").Contains(s) || product.Price.ToString().Contains(s) )
                             {
-                                products.Add(pro);
+                                products.Add(product);
                             }
                         }
                     }
@@ -55,8 +54,8 @@ namespace MVC.Models
 
         public bool Delete(int id)
         {
-            var submission = ctx.Customer.First(x => x.Id == id);
-            ctx.Customer.Remove(submission);
+            var customer = ctx.Customer.First(x => x.Id == id);
+            ctx.Customer.Remove(customer);
             ctx.SaveChanges();
             return true;
         }
@@ -72,12 +71,12 @@ namespace MVC.Models
             return true;
         }
 
-        public List<Brand> proBrand(int s1, string s2)
+        public List<Brand> proBrand(int categoryId, string subCategoryName)
         {
-            var proCategory = ctx.Categories.First(x => x.Id == s1);           
-            foreach (var sub in proCategory.Sub_Categories)
+            var category = ctx.Categories.First(x => x.Id == categoryId);           
+            foreach (var sub in category.Sub_Categories)
             {
-                if (s2 == sub.Name)
+                if (subCategoryName == sub.Name)
                 {                    
                     return sub.Brand.ToList();
                 }
@@ -85,20 +84,20 @@ namespace MVC.Models
             return null;
         }
 
-        public int validateCustomer(MVC.Models.Customer c)
+        public int validateCustomer(Customer c)
         {
-            Customer admin = null;
+            Customer customer = null;
             try
             {
-                admin = ctx.Customer.Where(x => x.Email == c.Email).AsEnumerable().First(x => Crypto.VerifyHashedPassword(x.Password, c.Password));
-                HttpContext.Current.Session["Id"] = admin.Id;
+                customer = ctx.Customer.Where(x => x.Email == c.Email).AsEnumerable().First(x => Crypto.VerifyHashedPassword(x.Password, c.Password));
+                HttpContext.Current.Session["Id"] = customer.Id;
             }
             catch (Exception)
             {
                 HttpContext.Current.Session["Id"] = 0;
                 return 0;
             }
-            if (admin.Type == "Admin")
+            if (customer.Type == "Admin")
             {
                 return 2;
             }
@@ -122,39 +121,37 @@ namespace MVC.Models
             return false;
         }
 
-        public bool updateC(Customer emp)
+        public bool updateC(Customer customer)
         {
-            if (emp.Password != ctx.Customer.AsNoTracking().First(x => x.Id == emp.Id).Password) emp.Password = Crypto.HashPassword(emp.Password);
-            ctx.Entry<Customer>(emp).State = System.Data.Entity.EntityState.Modified;
+            if (customer.Password != ctx.Customer.AsNoTracking().First(x => x.Id == customer.Id).Password) customer.Password = Crypto.HashPassword(customer.Password);
+            ctx.Entry(customer).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;         
         }
 
         public Customer getCust(int id)
         {
-            var submission = ctx.Customer.First(x => x.Id == id);
-            return submission;
+            return ctx.Customer.First(x => x.Id == id);
         }
       
         #region Category
-        public bool updateCat(Categories emp)
+        public bool updateCat(Categories category)
         {
-            ctx.Entry<Categories>(emp).State = System.Data.Entity.EntityState.Modified;
+            ctx.Entry(category).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
 
         public void DeleteCat(int id)
         {
-            var submission = ctx.Categories.First(x => x.Id == id);
-            ctx.Categories.Remove(submission);
+            var category = ctx.Categories.First(x => x.Id == id);
+            ctx.Categories.Remove(category);
             ctx.SaveChanges();
         }
 
         public Categories getCat(int id)
         {
-            var submission = ctx.Categories.First(x => x.Id == id);
-            return submission;
+            return ctx.Categories.First(x => x.Id == id);
         }
 
         public bool AddCat(Categories cat)
@@ -174,41 +171,39 @@ namespace MVC.Models
         #region Subcategory
         public List<Sub_Categories> getSubCat(int id)
         {
-            var submission = from s in ctx.Sub_Categories
+            var subCategories = from s in ctx.Sub_Categories
                              where s.Id == id
                              select s;
-            var submission2= (from s in submission
-                             select s).ToList();
-            return submission2;
+            return subCategories.ToList();
         }
 
-        public bool updateSubCat(Sub_Categories emp)
+        public bool updateSubCat(Sub_Categories subCategory)
         {
-            ctx.Entry<Sub_Categories>(emp).State = System.Data.Entity.EntityState.Modified;
+            ctx.Entry(subCategory).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
 
         public void DeleteSubCat(int id)
         {
-            var submission = ctx.Sub_Categories.First(x => x.Id == id);
-            ctx.Sub_Categories.Remove(submission);
+            var subCategory = ctx.Sub_Categories.First(x => x.Id == id);
+            ctx.Sub_Categories.Remove(subCategory);
             ctx.SaveChanges();
         }
 
-        public bool AddSubCat(string s1, string s2)
+        public bool AddSubCat(string categoryName, string subCategoryName)
         {
-            var proCategory = ctx.Categories.First(x => x.Name == s1);
-            int cat_id = proCategory.Id;
-            foreach (var sub in proCategory.Sub_Categories)
+            var category = ctx.Categories.First(x => x.Name == categoryName);
+            int cat_id = category.Id;
+            foreach (var sub in category.Sub_Categories)
             {
-                if (s2 == sub.Name)
+                if (subCategoryName == sub.Name)
                     return true;
             }
-            Sub_Categories s= new Sub_Categories();
-            s.Name = s2;
-            s.Cat_Id = cat_id;
-            ctx.Sub_Categories.Add(s);
+            Sub_Categories subCategory = new Sub_Categories();
+            subCategory.Name = subCategoryName;
+            subCategory.Cat_Id = cat_id;
+            ctx.Sub_Categories.Add(subCategory);
             ctx.SaveChanges();
             return false;          
         }
@@ -217,71 +212,62 @@ namespace MVC.Models
         #region Brand
         public List<Brand> getBrand()
         {
-            var submission = from s in ctx.Brand
-                             select s;
-            var submission2 = (from s in submission
-                               select s).ToList();
-            return submission2;
+            return ctx.Brand.ToList();
         }
 
         public List<Brand> getBrand2(int id)
         {
-            var submission = from s in ctx.Brand
+            var brands = from s in ctx.Brand
                              where s.Sub_Cat_Id == id
                              select s;
-            var submission2 = (from s in submission
-                               select s).ToList();
-            return submission2;
+            return brands.ToList();
         }
 
         public List<Product> getProduct(int id)
         {
-            var submission = from s in ctx.Product
+            var products = from s in ctx.Product
                              where s.Brand_Id == id
                              select s;
-            var submission2 = (from s in submission
-                               select s).ToList();
-            return submission2;
+            return products.ToList();
         }
 
         public Product getProductDetail(int id)
         {
-            var submission = ctx.Product.First(x => x.Id == id);
-            return submission;
+            return ctx.Product.First(x => x.Id == id);
         }
 
-        public bool updateBrand(Brand cat)
+        public bool updateBrand(Brand brand)
         {
-            ctx.Entry<Brand>(cat).State = System.Data.Entity.EntityState.Modified;
+            ctx.Entry(brand).State = System.Data.Entity.EntityState.Modified;
             ctx.SaveChanges();
             return false;
         }
 
         public void DeleteBrand(int id)
         {
-            var submission = ctx.Brand.First(x => x.Id == id);
-            ctx.Brand.Remove(submission);
+            var brand = ctx.Brand.First(x => x.Id == id);
+            ctx.Brand.Remove(brand);
             ctx.SaveChanges();
         }
 
-        public bool AddBrand(int s1, string s2, string s3)
+        public bool AddBrand(int categoryId, string subCategoryName, string brandName)
         {
-            var proCategory = ctx.Categories.First(x => x.Id == s1);
-            int sub_id = proCategory.Sub_Categories.First(x => x.Name == s2).Id;
-            foreach (var sub in proCategory.Sub_Categories)
+            var category = ctx.Categories.First(x => x.Id == categoryId);
+            int sub_id = category.Sub_Categories.First(x => x.Name == subCategoryName).Id;
+            foreach (var sub in category.Sub_Categories)
             {
-                if (s2 == sub.Name)
+                if (subCategoryName == sub.Name)
                 {
                     sub_id = sub.Id;
-                    foreach (var brt in sub.Brand)
+                    foreach (var brand in sub.Brand)
                     {
-                        if (s3 == brt.Name)
+                        if (brandName == brand.Name)
                             return true;
                     }
                 }
             }
             Brand b = new Brand();
-            b.Name = s3;            
+            b.Name = brandName;            
             b.Sub_Cat_Id = sub_id;
             ctx.Brand.Add(b);
             ctx.SaveChanges();
