@@ -293,7 +293,7 @@ namespace MVC.Controllers
         public ActionResult Sub_Cat_Details(int id)
         {
             ViewBag.CatId = id;
-            return View(pr.getBrand2(id));
+            return View(pr.getBrandBySubCat(id));
         }
         public ActionResult Sub_Cat_Update(int id)
         {

@@ -27,7 +27,7 @@ namespace MVC.Controllers
 
         public ActionResult Brands(int id)
         {
-            var brand = pr.getBrand2(id);
+            var brand = pr.getBrandBySubCat(id);
             return View(brand);
         }
 

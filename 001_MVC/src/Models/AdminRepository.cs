@@ -262,7 +262,7 @@ namespace MVC.Models
         }
 
 
-        public List<Brand> getBrand2(int id)
+        public List<Brand> getBrandBySubCat(int id)
         {
             return ctx.Brand.Where(x => x.Sub_Cat_Id == id).ToList();
         }

@@ -45,7 +45,7 @@ namespace MVC.Models
             return null;
         }
         //gets brand by sub category id
-        public List<Brand> getBrand2(int id)
+        public List<Brand> getBrandBySubCat(int id)
         {
 
             return ctx.Brand.Where(x => x.Sub_Cat_Id == id).ToList();

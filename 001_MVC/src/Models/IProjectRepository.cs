@@ -18,7 +18,7 @@ namespace MVC.Models
         Categories getCat(int id);
         bool AddCat(Categories cat);
 
-        List<Brand> getBrand2(int id);
+        List<Brand> getBrandBySubCat(int id);
         List<Sub_Categories> getSubCat(int id);
         bool updateSubCat(Sub_Categories subCategory);
         void DeleteSubCat(int id);

@@ -215,7 +215,7 @@ namespace MVC.Models
             return ctx.Brand.ToList();
         }
 
-        public List<Brand> getBrand2(int id)
+        public List<Brand> getBrandBySubCat(int id)
         {
             var brands = from s in ctx.Brand
                              where s.Sub_Cat_Id == id
